@@ -241,6 +241,14 @@ public partial class MainForm : Form
   HEXDUMP.Lines = HEX_DUMP;
  }
 
+ //////////////////////////////////
+ // CREATE_DISASSEMBLER_DOCUMENT()
+ //////////////////////////////////
+ void CREATE_DISASSEMBLER_DOCUMENT()
+ {
+  // PLACEHOLDER - written by the assembler helper
+ }
+ 
  /////////////////////////
  // DISASSEMBLER_UPDATE()
  /////////////////////////

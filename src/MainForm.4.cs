@@ -103,6 +103,92 @@ namespace ORAO_BASKET
 				}
 			}
 		}
+		/// <summary>
+		/// Numbers a BASIC program written with a five-character column at each line's start:
+		/// blanks, or a label such as ":L1:" that GOTO, GOSUB and THEN name as a jump target.
+		/// Every non-blank line gets its number in place of that column, and every label
+		/// reference the number of the line that carries the label. Returns an empty string, or
+		/// the error that stopped the numbering, in which case Numerisane is null.
+		/// </summary>
+		private string Numeriši_Programske_Linije(string [] Linije , int Prvi_Broj , int Korak_Linija , out string [] Numerisane)
+		{
+			Numerisane = null;
+			System.Collections.Generic.List<string> Naredbe = new System.Collections.Generic.List<string>();
+			System.Collections.Generic.Dictionary<string , int> Labele = new System.Collections.Generic.Dictionary<string , int>();
+			int Broj = Prvi_Broj;
+			foreach (string red in Linije)
+			{
+				if (red.Trim() == string.Empty)
+					continue;
+				if (Broj > 63999)
+					return "   Line number is greater than 63999.   " + "\n" + "\n" + "   Check first line number and step value.   " + "\n" + "\n";
+				string naredba = red.TrimStart();
+				System.Text.RegularExpressions.Match labela = System.Text.RegularExpressions.Regex.Match(naredba , @"^:\w+:");
+				if (labela.Success)
+				{
+					Labele[labela.Value] = Broj;
+					naredba = naredba.Substring(labela.Length).TrimStart();
+				}
+				Naredbe.Add(naredba);
+				Broj += Korak_Linija;
+			}
+			string Greška = string.Empty;
+			Broj = Prvi_Broj;
+			for (int i = 0 ; i < Naredbe.Count ; i++)
+			{
+				Naredbe[i] = Broj + " " + System.Text.RegularExpressions.Regex.Replace(Naredbe[i] , @"(?<=(GOTO|GOSUB|THEN|,)\s*):\w+:" , m =>
+				{
+					if (Labele.ContainsKey(m.Value))
+						return Labele[m.Value].ToString();
+					Greška = "   Label reference " + m.Value + " is missing.   " + "\n" + "\n";
+					return m.Value;
+				});
+				Broj += Korak_Linija;
+			}
+			if (Greška != string.Empty)
+				return Greška;
+			Numerisane = Naredbe.ToArray();
+			return Greška;
+		}
+		private Boolean Numeriši_Osnovni_Dokument()
+		{
+			string [] Numerisane;
+			string Greška = Numeriši_Programske_Linije(Izvorni_Program.Lines , (int) Broj_Prve_Linije.Value , (int) Korak.Value , out Numerisane);
+			if (Greška != string.Empty)
+			{
+				MessageBox.Show(Greška , " Basic Line Number Error !" , MessageBoxButtons.OK , MessageBoxIcon.Hand);
+				return false;
+			}
+			Numerisani_Program.Lines = Numerisane;
+			return true;
+		}
+		/// <summary>
+		/// Numbers the hidden BASIC text box in place for the IMAGE, SPRITE and FONT tabs; on an
+		/// error it tells the user and leaves the lines unnumbered.
+		/// </summary>
+		void SET_BASIC_LINE_NUMBERS(NumericUpDown First_Line_Number , NumericUpDown Step)
+		{
+			string [] Numbered;
+			string Error = Numeriši_Programske_Linije(BASIC.Lines , (int) First_Line_Number.Value , (int) Step.Value , out Numbered);
+			if (Error != string.Empty)
+			{
+				MessageBox.Show(Error , " Basic Line Number Error !" , MessageBoxButtons.OK , MessageBoxIcon.Hand);
+				return;
+			}
+			BASIC.Lines = Numbered;
+		}
+		void SET_BASIC_PROGRAM_LINE_NUMBERS()
+		{
+			SET_BASIC_LINE_NUMBERS(IMAGE_FIRST_LINE_NUMBER , IMAGE_STEP);
+		}
+		void SET_BASIC_PROGRAM_LINE_NUMBERS_SPRITE()
+		{
+			SET_BASIC_LINE_NUMBERS(SPRITE_FIRST_LINE_NUMBER , SPRITE_STEP);
+		}
+		void SET_BASIC_PROGRAM_LINE_NUMBERS_FONT()
+		{
+			SET_BASIC_LINE_NUMBERS(FONT_FIRST_LINE_NUMBER , FONT_STEP);
+		}
 		private Boolean Kopiraj_Osnovni_Dokument()
 		{
 			Boolean Uspeh = true;

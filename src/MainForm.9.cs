@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 
 using System.Windows.Forms;
 
-using GOLD_Engine;
 
 namespace ORAO_BASKET
 {

@@ -1,0 +1,10 @@
+// PLACEHOLDER - replaced by the designer helper
+namespace ORAO_BASKET
+{
+    partial class MainForm
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
