@@ -404,7 +404,7 @@ namespace ORAO_BASKET
           }
           p = 0;
           o = 0;
-          Start = "0";
+          Start = string.Empty;
           End = "0";
 
           // Placement starts at $0000 unless a :START ADDRESS: line sets another address.
@@ -479,7 +479,7 @@ namespace ORAO_BASKET
                     SO = SO.Remove(0, 1);
                   }
 
-                  if ((ORIGINAL_DISASSEMBLY.Label != string.Empty) && (ORIGINAL_DISASSEMBLY.Label.StartsWith(":END DATA")) && (NEW_DASM[p].Label == string.Empty))
+                  if ((ORIGINAL_DISASSEMBLY.Label != string.Empty) && (ORIGINAL_DISASSEMBLY.Label.StartsWith(":END DATA")) && (NEW_DASM[p - 1].Label == string.Empty))
                   {
                     // The end label goes on the last byte written, which is slot p - 1, because p
                     // already points at the next empty slot.
@@ -521,10 +521,11 @@ namespace ORAO_BASKET
               {
                 NEW_DASM[p].Label = ORIGINAL_DISASSEMBLY.Label;
               }
-              else if ((NEW_DASM[p].Label == string.Empty) && ((ORIGINAL_DISASSEMBLY.Label != string.Empty) && (ORIGINAL_DISASSEMBLY.Label.StartsWith(":END DATA"))))
+              else if ((p > 0) && (NEW_DASM[p - 1].Label == string.Empty) && ((ORIGINAL_DISASSEMBLY.Label != string.Empty) && (ORIGINAL_DISASSEMBLY.Label.StartsWith(":END DATA"))))
               {
                 // A closing label on a line that emits no bytes is attached to the last byte
-                // already placed.
+                // already placed, unless that byte carries a label already (a one-byte block
+                // keeps its :DATA: label).
                 NEW_DASM[p - 1].Label = ORIGINAL_DISASSEMBLY.Label;
               }
             }
@@ -841,9 +842,10 @@ namespace ORAO_BASKET
                 CI = Convert.ToInt32(RELATIVE_BRANCHING_CALCULATE.Current_Instruction_Memory_ADDRESS, 16);
                 NI = Convert.ToInt32(RELATIVE_BRANCHING_CALCULATE.Operand_ADDRESS_Value, 16);
 
-                // The limit is checked on the distance between the branch and its target, not on
-                // the final offset.
-                if (Math.Abs(NI - CI) > 127)
+                // The limit is checked on the distance between the branch and its target. The
+                // offset counts from the address after the branch, so a backward branch reaches at
+                // most 126 bytes back (offset -128).
+                if ((CI - NI > 126) || (NI - CI > 127))
                 {
                   q = false;
 

@@ -246,7 +246,22 @@ public partial class MainForm : Form
  //////////////////////////////////
  void CREATE_DISASSEMBLER_DOCUMENT()
  {
-  // PLACEHOLDER - written by the assembler helper
+  // One line per NEW_DASM entry: the address, the bytes in memory order (opcode, LL, HH; a data
+  // entry has only its LL byte) padded to one column, then label, mnemonic and operand. For
+  // example "0403  D0 FD     BNE :LOOP:". The text box field is named with this. because the
+  // class DISASSEMBLER has the same name.
+  string[] LINES = new string[NEW_DASM.Length];
+  for (int i = 0; i < NEW_DASM.Length; i++)
+   {
+    Disassembly D = NEW_DASM[i];
+    string BYTES = (D.Mnemonic_Opcode + " " + D.Operand_ADDRESS_LL_Byte + " " + D.Operand_ADDRESS_HH_Byte).Trim();
+    // A character of a string is shown in quotes, as it is written in the source.
+    string OPERAND = D.Operand_ADDRESS_Value_Format == "String Value" ? "\"" + D.Operand + "\"" : D.Operand;
+    string TEXT = (D.Label + " " + D.Mnemonic).Trim() + " " + OPERAND;
+    LINES[i] = (D.Current_Instruction_Memory_ADDRESS + "  " + BYTES.PadRight(10) + TEXT.Trim()).TrimEnd();
+   }
+  this.DISASSEMBLER.Clear();
+  this.DISASSEMBLER.Lines = LINES;
  }
  
  /////////////////////////
@@ -345,7 +360,8 @@ public partial class MainForm : Form
   if (ASSEMBLER_IMPORT_DOCUMENT.Text != "")
    {
     int START_OF_LINE = ASSEMBLER_IMPORT_DOCUMENT.GetFirstCharIndexOfCurrentLine();
-    int LINE_NUMBER = ASSEMBLER_IMPORT_DOCUMENT.GetLineFromCharIndex(START_OF_LINE);
+    // Mono numbers the lines from 1 and .NET from 0, so the first line's number is taken off.
+    int LINE_NUMBER = ASSEMBLER_IMPORT_DOCUMENT.GetLineFromCharIndex(START_OF_LINE) - ASSEMBLER_IMPORT_DOCUMENT.GetLineFromCharIndex(0);
     int END_OF_LINE = START_OF_LINE + (ASSEMBLER_IMPORT_DOCUMENT.Lines[LINE_NUMBER].Length);
     // Tabs are counted as eight characters, so the 251-character limit applies to the expanded
     // line.
@@ -420,7 +436,7 @@ public partial class MainForm : Form
   if (ASSEMBLER_IMPORT_DOCUMENT.Text != "")
    {
     int START_OF_LINE = ASSEMBLER_IMPORT_DOCUMENT.GetFirstCharIndexOfCurrentLine();
-    int LINE_NUMBER = ASSEMBLER_IMPORT_DOCUMENT.GetLineFromCharIndex(START_OF_LINE); 
+    int LINE_NUMBER = ASSEMBLER_IMPORT_DOCUMENT.GetLineFromCharIndex(START_OF_LINE) - ASSEMBLER_IMPORT_DOCUMENT.GetLineFromCharIndex(0); 
     int END_OF_LINE = START_OF_LINE + (ASSEMBLER_IMPORT_DOCUMENT.Lines[LINE_NUMBER].Length);
     // Moving off the line with the arrow keys runs the same syntax check as Enter. For Left this
     // happens only at the start of the line, and for Right only at its end.
@@ -833,11 +849,11 @@ public partial class MainForm : Form
     if (DIALOG == DialogResult.OK)
      {
       string TAP_PATH = SAVE_TAP_DIALOG.FileName;
-      string[] NAME = TAP_PATH.Split('\\');
+      string[] NAME = TAP_PATH.Split(System.IO.Path.DirectorySeparatorChar);
       string PATH = string.Empty;
       for (int i = 0; i < NAME.Length - 1; i ++)
        {
-        PATH = PATH + NAME[i] + "\\";
+        PATH = PATH + NAME[i] + System.IO.Path.DirectorySeparatorChar;
        }
       string TAP_FILE = TAP_PATH.Replace(PATH, "");
       // The name on tape is the file name up to its first dot.

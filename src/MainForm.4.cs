@@ -35,12 +35,12 @@ namespace ORAO_BASKET
 				if (rezultat == DialogResult.OK)
 				{
 					string imeputanje = SAVE_TAP_DIALOG.FileName;
-					// The folder part is rebuilt up to the last '\\', and the name is cut at its
+					// The folder part is rebuilt up to the last folder separator, and the name is cut at its
 					// first '.'. So "a.b.basic.tap" saves as "a.basic.tap".
-					string [] bitovi = imeputanje.Split('\\');
+					string [] bitovi = imeputanje.Split(System.IO.Path.DirectorySeparatorChar);
 					string putanje = string.Empty;
 					for (int i = 0 ; i < bitovi.Length - 1 ; i++)
-						putanje += bitovi[i] + "\\";
+						putanje += bitovi[i] + System.IO.Path.DirectorySeparatorChar;
 					string ime = imeputanje.Replace(putanje , "");
 					bitovi = ime.Split('.');
 					ime = bitovi[0];
@@ -494,10 +494,10 @@ namespace ORAO_BASKET
 					if (rezultat2 == DialogResult.OK)
 					{
 						string imeputanje = Snimi_Dokument_Dijalog.FileName;
-						string [] bitovi = imeputanje.Split('\\');
+						string [] bitovi = imeputanje.Split(System.IO.Path.DirectorySeparatorChar);
 						string putanje = string.Empty;
 						for (int i = 0 ; i < bitovi.Length - 1 ; i++)
-							putanje += bitovi[i] + "\\";
+							putanje += bitovi[i] + System.IO.Path.DirectorySeparatorChar;
 						string ime = imeputanje.Replace(putanje , "");
 						bitovi = ime.Split('.');
 						ime = bitovi[0];
@@ -574,7 +574,8 @@ namespace ORAO_BASKET
 			if (Izvorni_Program.Text != string.Empty)
 			{
 				int Indeks_Brojanje_karaktera = Izvorni_Program.GetFirstCharIndexOfCurrentLine();
-				int Početak_Indeksa = Izvorni_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera);
+				// Mono numbers the lines from 1 and .NET from 0, so the first line's number is taken off.
+				int Početak_Indeksa = Izvorni_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera) - Izvorni_Program.GetLineFromCharIndex(0);
 				int Kraj_Indeksa = Indeks_Brojanje_karaktera + Izvorni_Program.Lines[Početak_Indeksa].Length;
 				if (Proveri_Sintaksu_Osnovnog_Dokumenta.Checked)
 				{
@@ -613,7 +614,7 @@ namespace ORAO_BASKET
 			if (Izvorni_Program.Text != string.Empty)
 			{
 				int Indeks_Brojanje_karaktera = Izvorni_Program.GetFirstCharIndexOfCurrentLine();
-				int Početak_Indeksa = Izvorni_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera);
+				int Početak_Indeksa = Izvorni_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera) - Izvorni_Program.GetLineFromCharIndex(0);
 				int Kraj_Indeksa = Indeks_Brojanje_karaktera + Izvorni_Program.Lines[Početak_Indeksa].Length;
 				// Tabs are counted as eight characters when the line is measured against the
 				// limit.
@@ -666,7 +667,7 @@ namespace ORAO_BASKET
 			if (Numerisani_Program.Text != string.Empty)
 			{
 				int Indeks_Brojanje_karaktera = Numerisani_Program.GetFirstCharIndexOfCurrentLine();
-				int Početak_Indeksa = Numerisani_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera);
+				int Početak_Indeksa = Numerisani_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera) - Numerisani_Program.GetLineFromCharIndex(0);
 				int Kraj_Indeksa = Indeks_Brojanje_karaktera + Numerisani_Program.Lines[Početak_Indeksa].Length;
 				// Unlike the source editor, Left and Right at the line edges check the line even
 				// when the option is off. Only Up and Down depend on it.
@@ -703,7 +704,7 @@ namespace ORAO_BASKET
 			if (Numerisani_Program.Text != string.Empty)
 			{
 				int Indeks_Brojanje_karaktera = Numerisani_Program.GetFirstCharIndexOfCurrentLine();
-				int Početak_Indeksa = Numerisani_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera);
+				int Početak_Indeksa = Numerisani_Program.GetLineFromCharIndex(Indeks_Brojanje_karaktera) - Numerisani_Program.GetLineFromCharIndex(0);
 				int Kraj_Indeksa = Indeks_Brojanje_karaktera + Numerisani_Program.Lines[Početak_Indeksa].Length;
 				int Dužina_Programskog_Reda = Numerisani_Program.Lines[Početak_Indeksa].Replace("\t" , "        ").Length;
 				if (e.KeyChar == '\t')

@@ -206,13 +206,13 @@ private void SAVE_IMAGE_BASIC_DOCUMENT()
 		    {
 		    string path 						= SAVE_TAP_DIALOG.FileName; 
             string[] words;
-      		// Everything up to and including the last backslash becomes the folder part. The text
+      		// Everything up to and including the last folder separator becomes the folder part. The text
       		// after it is the bare file name.
-      		words								= path.Split('\\');
+      		words								= path.Split(System.IO.Path.DirectorySeparatorChar);
 		    string path_without_name 			= string.Empty;
             for( int i = 0; i  <  words.Length -1; i++)
                  {
-                 path_without_name				= path_without_name + words[i] + "\\";
+                 path_without_name				= path_without_name + words[i] + System.IO.Path.DirectorySeparatorChar;
                  }
 
 		    string TAP_name 					= path.Replace(path_without_name,"");
@@ -331,11 +331,11 @@ private void SAVE_IMAGE_HEXDUMP_DOCUMENT()
 		    {
 		    string path 						= SAVE_TAP_DIALOG.FileName; 
             string[] words;
-      		words								= path.Split('\\');
+      		words								= path.Split(System.IO.Path.DirectorySeparatorChar);
 		    string path_without_name 			= string.Empty;
             for( int i = 0; i  <  words.Length -1; i++)
                  {
-                 path_without_name				= path_without_name + words[i] + "\\";
+                 path_without_name				= path_without_name + words[i] + System.IO.Path.DirectorySeparatorChar;
                  }
 
 		    string TAP_name 					= path.Replace(path_without_name,"");
@@ -437,11 +437,11 @@ private void SAVE_IMAGE_ASSEMBLER_DOCUMENT()
 		    {
 		    string path 						= SAVE_TAP_DIALOG.FileName; 
             string[] words;
-      		words								= path.Split('\\');
+      		words								= path.Split(System.IO.Path.DirectorySeparatorChar);
 		    string path_without_name 			= string.Empty;
             for( int i = 0; i  <  words.Length -1; i++)
                  {
-                 path_without_name				= path_without_name + words[i] + "\\";
+                 path_without_name				= path_without_name + words[i] + System.IO.Path.DirectorySeparatorChar;
                  }
 
 		    string TAP_name 					= path.Replace(path_without_name,"");

@@ -327,14 +327,14 @@ namespace ORAO_BASKET
 		 {
 	      string PATH = SAVE_TAP_DIALOG.FileName;
 
-	      // Rebuilds the directory part, including its trailing backslash, so it can be stripped
+	      // Rebuilds the directory part, including its trailing folder separator, so it can be stripped
 	      // off here and added back when the file is written.
-	      string[] ARRAY = PATH.Split('\\');
+	      string[] ARRAY = PATH.Split(System.IO.Path.DirectorySeparatorChar);
           string YYYY = string.Empty;
 		  
 	      for(int X = 0; X < ARRAY.Length-1; X++)
 	      {
-	       YYYY += ARRAY[X]+"\\";
+	       YYYY += ARRAY[X]+System.IO.Path.DirectorySeparatorChar;
 	      }
 
 	      PATH = PATH.Replace(YYYY, "");
@@ -441,12 +441,12 @@ namespace ORAO_BASKET
 		 {
 	      string PATH = SAVE_TAP_DIALOG.FileName;
 
-	      string[] ARRAY = PATH.Split('\\');
+	      string[] ARRAY = PATH.Split(System.IO.Path.DirectorySeparatorChar);
           string YYYY = string.Empty;
 		  
 	      for(int X = 0; X < ARRAY.Length-1; X++)
 	      {
-	       YYYY += ARRAY[X]+"\\";
+	       YYYY += ARRAY[X]+System.IO.Path.DirectorySeparatorChar;
 	      }
 
 	      PATH = PATH.Replace(YYYY, "");
@@ -541,12 +541,12 @@ namespace ORAO_BASKET
 		 {
 	      string PATH = SAVE_TAP_DIALOG.FileName;
 
-	      string[] ARRAY = PATH.Split('\\');
+	      string[] ARRAY = PATH.Split(System.IO.Path.DirectorySeparatorChar);
           string YYYY = string.Empty;
 		  
 	      for(int X = 0; X < ARRAY.Length-1; X++)
 	      {
-	       YYYY += ARRAY[X]+"\\";
+	       YYYY += ARRAY[X]+System.IO.Path.DirectorySeparatorChar;
 	      }
 
 	      PATH = PATH.Replace(YYYY, "");

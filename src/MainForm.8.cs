@@ -984,13 +984,13 @@ namespace ORAO_BASKET
 				FONT_EXPORT_GROUP_BOX.Text = "HEX DUMP";
 				FONT_SAVE_TAP_DOCUMENT.Text = "Export to assembler TAP document";
 				FONT_SET_LINE_NUMBERS.Enabled = false;
-				label15.Enabled = false;
+				label19.Enabled = false;
 				FONT_FIRST_LINE_NUMBER.Enabled = false;
-				label16.Enabled = false;
+				label20.Enabled = false;
 				FONT_STEP.Enabled = false;
-				label13.Enabled = true;
+				label17.Enabled = true;
 				FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Enabled = true;
-				label14.Enabled = true;
+				label18.Enabled = true;
 				FONT_ASSEMBLER_DECIMAL_ADDRESS.Enabled = true;
 				UPDATE_FONT_EXPORT_DOCUMENT();
 			}
@@ -1003,13 +1003,13 @@ namespace ORAO_BASKET
 				FONT_EXPORT_GROUP_BOX.Text = "ASSEMBLER PROGRAM";
 				FONT_SAVE_TAP_DOCUMENT.Text = "Export to assembler TAP document";
 				FONT_SET_LINE_NUMBERS.Enabled = false;
-				label15.Enabled = false;
+				label19.Enabled = false;
 				FONT_FIRST_LINE_NUMBER.Enabled = false;
-				label16.Enabled = false;
+				label20.Enabled = false;
 				FONT_STEP.Enabled = false;
-				label13.Enabled = true;
+				label17.Enabled = true;
 				FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Enabled = true;
-				label14.Enabled = true;
+				label18.Enabled = true;
 				FONT_ASSEMBLER_DECIMAL_ADDRESS.Enabled = true;
 				UPDATE_FONT_EXPORT_DOCUMENT();
 			}
@@ -1024,14 +1024,14 @@ namespace ORAO_BASKET
 				FONT_SET_LINE_NUMBERS.Enabled = true;
 				if (FONT_SET_LINE_NUMBERS.Checked == true)
 				{
-					label15.Enabled = true;
+					label19.Enabled = true;
 					FONT_FIRST_LINE_NUMBER.Enabled = true;
-					label16.Enabled = true;
+					label20.Enabled = true;
 					FONT_STEP.Enabled = true;
 				}
-				label13.Enabled = false;
+				label17.Enabled = false;
 				FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Enabled = false;
-				label14.Enabled = false;
+				label18.Enabled = false;
 				FONT_ASSEMBLER_DECIMAL_ADDRESS.Enabled = false;
 				UPDATE_FONT_EXPORT_DOCUMENT();
 			}
@@ -1194,16 +1194,16 @@ namespace ORAO_BASKET
 		{
 			if (FONT_SET_LINE_NUMBERS.Checked)
 			{
-				label15.Enabled = true;
+				label19.Enabled = true;
 				FONT_FIRST_LINE_NUMBER.Enabled = true;
-				label16.Enabled = true;
+				label20.Enabled = true;
 				FONT_STEP.Enabled = true;
 			}
 			else
 			{
-				label15.Enabled = false;
+				label19.Enabled = false;
 				FONT_FIRST_LINE_NUMBER.Enabled = false;
-				label16.Enabled = false;
+				label20.Enabled = false;
 				FONT_STEP.Enabled = false;
 			}
 			

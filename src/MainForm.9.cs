@@ -143,14 +143,14 @@ namespace ORAO_BASKET
                 {
                     string Path = SAVE_TAP_DIALOG.FileName;
 
-                    // Takes the folder part by splitting on backslashes. Everything after the
+                    // Takes the folder part by splitting on folder separators. Everything after the
                     // first dot of the file name is dropped, so a name like "a.b.basic.tap" is
                     // saved as "a.basic.tap".
-                    string[] Split_Text = Path.Split('\\');
+                    string[] Split_Text = Path.Split(System.IO.Path.DirectorySeparatorChar);
                     string Path_To_File = String.Empty;
 
                     for (int i = 0; i < Split_Text.Length - 1; i++)
-                        Path_To_File = Path_To_File + Split_Text[i] + "\\";
+                        Path_To_File = Path_To_File + Split_Text[i] + System.IO.Path.DirectorySeparatorChar;
 
                     string FILE_NAME = Path.Replace(Path_To_File, "");
                     Split_Text = FILE_NAME.Split('.');
@@ -245,11 +245,11 @@ namespace ORAO_BASKET
                 {
                     string Path = SAVE_TAP_DIALOG.FileName;
 
-                    string[] Split_Text = Path.Split('\\');
+                    string[] Split_Text = Path.Split(System.IO.Path.DirectorySeparatorChar);
                     string Path_To_File = String.Empty;
 
                     for (int i = 0; i < Split_Text.Length - 1; i++)
-                        Path_To_File = Path_To_File + Split_Text[i] + "\\";
+                        Path_To_File = Path_To_File + Split_Text[i] + System.IO.Path.DirectorySeparatorChar;
 
                     string FILE_NAME = Path.Replace(Path_To_File, "");
                     Split_Text = FILE_NAME.Split('.');
@@ -333,11 +333,11 @@ namespace ORAO_BASKET
                 {
                     string Path = SAVE_TAP_DIALOG.FileName;
 
-                    string[] Split_Text = Path.Split('\\');
+                    string[] Split_Text = Path.Split(System.IO.Path.DirectorySeparatorChar);
                     string Path_To_File = String.Empty;
 
                     for (int i = 0; i < Split_Text.Length - 1; i++)
-                        Path_To_File = Path_To_File + Split_Text[i] + "\\";
+                        Path_To_File = Path_To_File + Split_Text[i] + System.IO.Path.DirectorySeparatorChar;
 
                     string FILE_NAME = Path.Replace(Path_To_File, "");
                     Split_Text = FILE_NAME.Split('.');

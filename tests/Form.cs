@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -9,11 +11,64 @@ using Xunit;
 namespace ORAO_BASKET.Tests
 {
     /// <summary>
-    /// Opens MainForm as Program.Main does and reaches its controls and methods by name.
+    /// Opens MainForm as Program.Main does, reaches its controls and methods by name, and answers
+    /// the dialogs it opens as a user would: a file dialog gets the next path of Answer typed into
+    /// its file name box and its Save or Open button pressed (Cancel when none is left), a message
+    /// box is kept in Messages and closed with its first button.
     /// </summary>
     public sealed class Form : IDisposable
     {
         public readonly MainForm Main = new MainForm();
+        public readonly List<string> Messages = new List<string>();
+        readonly Queue<string> Paths = new Queue<string>();
+        readonly Timer User = new Timer();
+
+        public Form()
+        {
+            User.Interval = 100;
+            User.Tick += Answer_Dialogs;
+            User.Start();
+        }
+
+        public void Answer(params string[] File_Names)
+        {
+            foreach (string Name in File_Names)
+                Paths.Enqueue(Name);
+        }
+
+        void Answer_Dialogs(object sender, EventArgs e)
+        {
+            foreach (System.Windows.Forms.Form Dialog in Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+            {
+                if (Dialog == Main || !Dialog.Modal)
+                    continue;
+                FieldInfo Text = Dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (Text != null)
+                {
+                    Messages.Add(Dialog.Text + ":" + Text.GetValue(Dialog));
+                    Controls(Dialog).OfType<Button>().First().PerformClick();
+                    continue;
+                }
+                ComboBox File_Name = Controls(Dialog).OfType<ComboBox>().First(C => C.GetType() == typeof(ComboBox) && C.DropDownStyle == ComboBoxStyle.DropDown);
+                string Button = "Cancel";
+                if (Paths.Count > 0)
+                {
+                    File_Name.Text = Paths.Dequeue();
+                    Button = Dialog.Controls.OfType<Button>().Any(B => B.Text == "Save") ? "Save" : "Open";
+                }
+                Dialog.Controls.OfType<Button>().First(B => B.Text == Button).PerformClick();
+            }
+        }
+
+        static IEnumerable<Control> Controls(Control Parent)
+        {
+            foreach (Control Child in Parent.Controls)
+            {
+                yield return Child;
+                foreach (Control Grandchild in Controls(Child))
+                    yield return Grandchild;
+            }
+        }
 
         public T Get<T>(string Name)
         {
@@ -25,8 +80,15 @@ namespace ORAO_BASKET.Tests
             return typeof(MainForm).GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Main, Arguments);
         }
 
+        /// <summary>Raises an event of a control (e.g. "OnMouseDown") as Windows Forms does.</summary>
+        public static void Raise(Control Target, string On_Event, EventArgs Arguments)
+        {
+            typeof(Control).GetMethod(On_Event, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { Arguments.GetType() }, null).Invoke(Target, new object[] { Arguments });
+        }
+
         public void Dispose()
         {
+            User.Dispose();
             Main.Dispose();
         }
     }
