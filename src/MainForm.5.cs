@@ -952,8 +952,9 @@ void IMAGE_HEXDUMP_DECIMAL_ADDRESSValueChanged(object sender, EventArgs e)
  // The hexadecimal box always shows four digits, so 4096 becomes "1000" and 255 becomes "00FF".
  IMAGE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text	= adresa.ToString ("X4");
 
- // The start address is passed on as decimal text taken from the numeric box.
- Image_Start_Address						= IMAGE_ASSEMBLER_DECIMAL_ADDRESS.Text;
+ // The start address is passed on as decimal text of the numeric box's value; its Text is updated
+ // only after this event.
+ Image_Start_Address						= IMAGE_ASSEMBLER_DECIMAL_ADDRESS.Value.ToString();
 
  UPDATE_IMAGE_EXPORT_DOCUMENT();
 }

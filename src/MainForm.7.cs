@@ -166,7 +166,7 @@ namespace ORAO_BASKET
 			 SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text = DECIMAL.ToString("X4");
 
 			 // The start address is kept in decimal text form.
-			 SPRITE_Start_Address = SPRITE_ASSEMBLER_DECIMAL_ADDRESS.Text;
+			 SPRITE_Start_Address = SPRITE_ASSEMBLER_DECIMAL_ADDRESS.Value.ToString();
 
 		 UPDATE_SPRITE_EXPORT_DOCUMENT();
      }

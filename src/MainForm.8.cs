@@ -1229,7 +1229,7 @@ namespace ORAO_BASKET
 			int start_decimal_address = (int)FONT_ASSEMBLER_DECIMAL_ADDRESS.Value;
 			FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Text = string.Empty;
 			FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Text = start_decimal_address.ToString("X4");
-			FONT_Start_Address = FONT_ASSEMBLER_DECIMAL_ADDRESS.Text;
+			FONT_Start_Address = FONT_ASSEMBLER_DECIMAL_ADDRESS.Value.ToString();
 			UPDATE_FONT_EXPORT_DOCUMENT();
 		}
 	}

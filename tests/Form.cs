@@ -11,7 +11,7 @@ using Xunit;
 namespace ORAO_BASKET.Tests
 {
     /// <summary>
-    /// Opens MainForm as Program.Main does, reaches its controls and methods by name, and answers
+    /// Opens and shows MainForm as Program.Main does, reaches its controls and methods by name, and answers
     /// the dialogs it opens as a user would: a file dialog gets the next path of Answer typed into
     /// its file name box and its Save or Open button pressed (Cancel when none is left), a message
     /// box is kept in Messages and closed with its first button.
@@ -25,6 +25,7 @@ namespace ORAO_BASKET.Tests
 
         public Form()
         {
+            Main.Show();
             User.Interval = 100;
             User.Tick += Answer_Dialogs;
             User.Start();
@@ -83,7 +84,7 @@ namespace ORAO_BASKET.Tests
         /// <summary>Raises an event of a control (e.g. "OnMouseDown") as Windows Forms does.</summary>
         public static void Raise(Control Target, string On_Event, EventArgs Arguments)
         {
-            typeof(Control).GetMethod(On_Event, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { Arguments.GetType() }, null).Invoke(Target, new object[] { Arguments });
+            Target.GetType().GetMethod(On_Event, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { Arguments.GetType() }, null).Invoke(Target, new object[] { Arguments });
         }
 
         public void Dispose()

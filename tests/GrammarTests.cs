@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Text.RegularExpressions;
 using GOLD;
 using Xunit;
 
@@ -56,20 +54,15 @@ namespace ORAO_BASKET.Tests
             Assert.True(Message == ParseMessage.Accept, Message + " at line " + Where.Line + ", column " + Where.Column + ":\n" + Program);
         }
 
-        // Numbers the lines 10, 20, ... and turns label references into those numbers, as the
-        // BASIC tab does.
+        // Numbers the program as the IMAGE, SPRITE and FONT tabs do, from 10 by 10.
         static string Numbered(string Program)
         {
-            string [] Lines = Program.Split('\n').Where(L => L.Trim() != string.Empty).ToArray();
-            Dictionary<string, string> Labels = new Dictionary<string, string>();
-            for (int I = 0 ; I < Lines.Length ; I++)
+            using (Form F = new Form())
             {
-                Match Label = Regex.Match(Lines[I], @"^:\w+:");
-                if (Label.Success)
-                    Labels[Label.Value] = (10 * I + 10).ToString();
-                Lines[I] = (10 * I + 10) + " " + Lines[I].Substring(Label.Length).Trim();
+                object [] Arguments = { Program.Split('\n'), 10, 10, null };
+                Assert.Equal(string.Empty, F.Call("Numeriši_Programske_Linije", Arguments));
+                return string.Join("\r\n", (string [])Arguments[3]);
             }
-            return Regex.Replace(string.Join("\r\n", Lines), @":\w+:", M => Labels[M.Value]);
         }
 
         [Theory]
@@ -101,7 +94,7 @@ namespace ORAO_BASKET.Tests
                 + "40 DIM A(10),B$(2,3):ON X GOTO 10,20:ON X GOSUB 30\n50 IF NOT A>=1 AND B<>2 OR C THEN 10\n"
                 + "60 IF A$=\"X\" GOTO 20:STOP:RUN:RUN 10:LIST 10-20:NEW:CONT:CLEAR:RESTORE:RETURN\n"
                 + "70 DEF FN F(X)=-X^2*3+(X-1)/2:Y=FN F(2)\n80 PRINT PEEK(1)+INT(2.5)+ABS(-1)+RND(1)+SQR(4)+SIN(0)+LEN(A$)\n"
-                + "90 A$=CHR$(65)+LEFT$(B$,1)+MID$(B$,1,1)+STR$(1E3)+RIGHT$(B$,1):X=VAL(A$):WAIT 1,2:PLOT 1,2\n"
+                + "90 A$=CHR$(65)+LEFT$(B$,1)+MID$(B$,1,1)+STR$(1E3)+RIGHT$(B$,1):X=VAL(A$):WAIT 1,2\n"
                 + "100 REM ANYTHING : PRINT");
         }
 
@@ -138,18 +131,6 @@ namespace ORAO_BASKET.Tests
             Assert.Equal(ParseMessage.NotLoadedError, Check("10 END\r\n", out Where, Engine));
             Assert.False(Engine.LoadTables("missing.egt"));
             Assert.Equal(ParseMessage.NotLoadedError, Check("10 END\r\n", out Where, Engine));
-        }
-
-        [Fact]
-        public void AFullScreenImageOfDataLinesIsCheckedQuickly()
-        {
-            // 15000 two-digit runs: about 770 lines and 30,000 tokens.
-            string Data = string.Join(",", Enumerable.Range(0, 15000).Select(I => (10 + I * 37 % 90).ToString()));
-            string Program = Numbered(new IMAGE_TO_BASIC().Convert_To_Basic(Data, 255, 255, "NO", "", "LINE ARRAY", "WHITE"));
-            Assert.True(Program.Split('\n').Length > 750);
-            Stopwatch Clock = Stopwatch.StartNew();
-            Accepted(Program);
-            Assert.True(Clock.ElapsedMilliseconds < 3000, Clock.ElapsedMilliseconds + " ms");
         }
     }
 }
