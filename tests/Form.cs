@@ -22,6 +22,7 @@ namespace ORAO_BASKET.Tests
         public readonly List<string> Messages = new List<string>();
         readonly Queue<string> Paths = new Queue<string>();
         readonly Timer User = new Timer();
+        System.Windows.Forms.Form Shown;
 
         public Form()
         {
@@ -43,11 +44,17 @@ namespace ORAO_BASKET.Tests
             {
                 if (Dialog == Main || !Dialog.Modal)
                     continue;
+                // A dialog is answered one tick after it shows, when it has settled.
+                if (Dialog != Shown)
+                {
+                    Shown = Dialog;
+                    continue;
+                }
                 FieldInfo Text = Dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (Text != null)
                 {
                     Messages.Add(Dialog.Text + ":" + Text.GetValue(Dialog));
-                    Controls(Dialog).OfType<Button>().First().PerformClick();
+                    Press(Controls(Dialog).OfType<Button>().First());
                     continue;
                 }
                 ComboBox File_Name = Controls(Dialog).OfType<ComboBox>().First(C => C.GetType() == typeof(ComboBox) && C.DropDownStyle == ComboBoxStyle.DropDown);
@@ -57,8 +64,17 @@ namespace ORAO_BASKET.Tests
                     File_Name.Text = Paths.Dequeue();
                     Button = Dialog.Controls.OfType<Button>().Any(B => B.Text == "Save") ? "Save" : "Open";
                 }
-                Dialog.Controls.OfType<Button>().First(B => B.Text == Button).PerformClick();
+                Press(Dialog.Controls.OfType<Button>().First(B => B.Text == Button));
             }
+        }
+
+        /// <summary>
+        /// Presses the button after this tick, so that a dialog the press opens gets answered too.
+        /// </summary>
+        void Press(Button Button)
+        {
+            User.Stop();
+            Button.BeginInvoke((Action)(() => { User.Start(); Button.PerformClick(); }));
         }
 
         static IEnumerable<Control> Controls(Control Parent)
