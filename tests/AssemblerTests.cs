@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -149,6 +150,35 @@ namespace ORAO_BASKET.Tests
             {
                 string[] Lines = Assemble(F, new SPRITE_TO_ASSEMBLER().Convert_TO_ASSEMBLER(Code, "4096"), "ASSEMBLER_HEXDUMP_BUTTON");
                 Assert.Equal(new SPRITE_TO_HEXDUMP().Convert_TO_HEXDUMP(Code, "4096").Split('\n'), Lines);
+            }
+        }
+        [Fact]
+        public void MissingLabelReferenceIsRefusedAndNothingIsExported()
+        {
+            string Source = ":START ADDRESS: $0400\n:START: LDA #$01\n\tJMP :NOWHERE:\n:END:";
+            using (Form F = new Form())
+            {
+                Assert.Empty(Assemble(F, Source, "ASSEMBLER_HEXDUMP_BUTTON"));
+                Assert.NotEmpty(F.Messages);
+                Assert.All(F.Messages, M => Assert.Equal(" Syntax Error !:   Missing LABEL error.   \n\n   Label reference :NOWHERE: is missing.   ", M));
+                // The caret is put at the end of the line that names the label.
+                Assert.Equal(Source.Replace("\n", "\r\n").IndexOf("\r\n:END:"), F.Main.ASSEMBLER_IMPORT_DOCUMENT.SelectionStart);
+            }
+        }
+
+        [Fact]
+        public void BackwardBranchReachesAtMost126Bytes()
+        {
+            // :LOOP: at $0401, the branch Distance bytes after it.
+            Func<int, string> Back = Distance => ":START ADDRESS: $0400\n:START: NOP\n:LOOP: NOP\n" +
+                string.Concat(Enumerable.Repeat("\tNOP\n", Distance - 1)) + "\tBNE :LOOP:\n\tRTS\n:END:";
+            using (Form F = new Form())
+            {
+                Assert.Equal("0480 80", Assemble(F, Back(126), "ASSEMBLER_HEXDUMP_BUTTON")[128]);
+                Assert.Empty(F.Messages);
+                Assert.Empty(Assemble(F, Back(127), "ASSEMBLER_HEXDUMP_BUTTON"));
+                Assert.NotEmpty(F.Messages);
+                Assert.All(F.Messages, M => Assert.StartsWith(" Operand ADDRESS Value Error !:   Branching instruction relative ADDRESS is larger than 127.", M));
             }
         }
     }

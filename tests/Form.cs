@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -85,6 +86,17 @@ namespace ORAO_BASKET.Tests
                 foreach (Control Grandchild in Controls(Child))
                     yield return Grandchild;
             }
+        }
+
+        /// <summary>
+        /// A new empty folder for a test's files (no dot in its path). Mono's file dialogs may start
+        /// on the Desktop (~/.mono/mwf_config) and refuse every name while it is missing, so that
+        /// folder is made too.
+        /// </summary>
+        public static string New_Folder()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "orao" + Guid.NewGuid().ToString("N"))).FullName;
         }
 
         public T Get<T>(string Name)

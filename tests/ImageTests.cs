@@ -17,11 +17,6 @@ namespace ORAO_BASKET.Tests
         static readonly byte[] ROWS = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x19, 0x00 };
         const string RASTER = "255,255,255,255,255,255,152,0";
 
-        static string Folder()
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "imagetests" + Guid.NewGuid().ToString("N"))).FullName;
-        }
-
         // Saves a 1-bpp BMP; Rows holds (W + 7) / 8 bytes per row, leftmost pixel in the top bit.
         static string Bmp(string Folder, string Name, int W, int H, byte[] Rows, PixelFormat Format = PixelFormat.Format1bppIndexed)
         {
@@ -69,7 +64,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void J12_LoadedBmpIsShownAndConverted()
         {
-            using (Form F = Loaded(Folder()))
+            using (Form F = Loaded(Form.New_Folder()))
             {
                 Assert.Equal(new Size(16, 4), F.Get<PictureBox>("IMAGE_PICTUREBOX").Image.Size);
                 Assert.Equal(RASTER, Data(F));
@@ -80,7 +75,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void LoadRefusesOtherFormatsAndSizesWithAMessage()
         {
-            string Dir = Folder();
+            string Dir = Form.New_Folder();
             using (Form F = Loaded(Dir))
             {
                 Image Shown = F.Get<PictureBox>("IMAGE_PICTUREBOX").Image;
@@ -104,7 +99,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void J13_BasicProgramIsNumberedByteArrayByDefault()
         {
-            using (Form F = Loaded(Folder()))
+            using (Form F = Loaded(Form.New_Folder()))
             {
                 string[] L = Doc(F);
                 Assert.Equal(21, L.Length);
@@ -117,7 +112,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void BitNumberingAndBackgroundChooseTheData()
         {
-            using (Form F = Loaded(Folder()))
+            using (Form F = Loaded(Form.New_Folder()))
             {
                 Check(F, "IMAGE_LSB_0");
                 Assert.Equal("255,255,255,255,255,255,25,0", Data(F));
@@ -133,7 +128,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void CompressionPacksRunsByTheChosenMethod()
         {
-            string Dir = Folder();
+            string Dir = Form.New_Folder();
             using (Form F = Loaded(Dir))
             {
                 Check(F, "IMAGE_COMPRESSION");
@@ -159,7 +154,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void LineNumbersReplaceLabelsForEveryProgramAndFollowFirstNumberAndStep()
         {
-            using (Form F = Loaded(Folder()))
+            using (Form F = Loaded(Form.New_Folder()))
             {
                 Check(F, "IMAGE_CONVERSION_METHOD_LINE_ARRAY");
                 Assert.Contains("140 IF J=0 THEN M=-M:GOTO 200", Doc(F));
@@ -185,7 +180,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void J14_HexDumpAndAssemblerStartAtTheDecimalAddress()
         {
-            using (Form F = Loaded(Folder()))
+            using (Form F = Loaded(Form.New_Folder()))
             {
                 Check(F, "IMAGE_HEXDUMP_BUTTON");
                 F.Get<NumericUpDown>("IMAGE_ASSEMBLER_DECIMAL_ADDRESS").Value = 8192;
@@ -200,7 +195,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void HexAddressIsTakenOnEnter()
         {
-            using (Form F = Loaded(Folder()))
+            using (Form F = Loaded(Form.New_Folder()))
             {
                 Check(F, "IMAGE_HEXDUMP_BUTTON");
                 TextBox Hex = F.Get<TextBox>("IMAGE_ASSEMBLER_HEXADECIMAL_ADDRESS");
@@ -216,7 +211,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void J15_ExportDocumentAndTapFilesAreSaved()
         {
-            string Dir = Folder();
+            string Dir = Form.New_Folder();
             using (Form F = Loaded(Dir))
             {
                 string Txt = Path.Combine(Dir, "pic.basic.txt");
@@ -241,7 +236,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void BasicTapIsRefusedWithoutLineNumbers()
         {
-            string Dir = Folder();
+            string Dir = Form.New_Folder();
             using (Form F = Loaded(Dir))
             {
                 F.Get<CheckBox>("IMAGE_SET_LINE_NUMBERS").Checked = false;
@@ -253,7 +248,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void TapNameLongerThanTenCharactersIsAskedAgain()
         {
-            string Dir = Folder();
+            string Dir = Form.New_Folder();
             using (Form F = Loaded(Dir))
             {
                 Check(F, "IMAGE_HEXDUMP_BUTTON");

@@ -12,13 +12,6 @@ namespace ORAO_BASKET.Tests
     {
         static readonly Encoding WIN1251 = Encoding.GetEncoding("windows-1251");
 
-        static string New_Folder()
-        {
-            string Folder = Path.Combine(Path.GetTempPath(), "orao" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            return Folder;
-        }
-
         /// <summary>Presses the left button on one cell, drags to another and lets go.</summary>
         static void Drag(Control Table, int Cell, int X1, int Y1, int X2, int Y2)
         {
@@ -74,7 +67,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void SpriteOutputsFollowTheOptionsAndExportToTape()
         {
-            string Folder = New_Folder();
+            string Folder = Form.New_Folder();
             using (Form F = new Form())
             {
                 Drag(F.Get<Panel>("SPRITE"), 30, 0, 0, 0, 0);
@@ -104,7 +97,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void SpriteAndItsImageAreSavedAndLoadedBack()
         {
-            string Folder = New_Folder();
+            string Folder = Form.New_Folder();
             using (Form F = new Form())
             {
                 F.Get<RadioButton>("SPRITE_HEXDUMP_BUTTON").Checked = true;
@@ -129,7 +122,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void LetterIsDrawnSavedAndLoadedBack()
         {
-            string Folder = New_Folder();
+            string Folder = Form.New_Folder();
             using (Form F = new Form())
             {
                 Panel Table = F.Get<Panel>("LETTER");
@@ -156,7 +149,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void FontTakesLettersInOrderErasesThemAndIsSavedAndLoadedBack()
         {
-            string Folder = New_Folder();
+            string Folder = Form.New_Folder();
             File.WriteAllText(Path.Combine(Folder, "a.letter.txt"), string.Join(",", Enumerable.Range(0, 64).Select(i => i % 9 == 0 ? "1" : "-1")));
             using (Form F = new Form())
             {
@@ -195,7 +188,7 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void LetterAndFontOutputsFollowTheCharacterSetAndExportToTape()
         {
-            string Folder = New_Folder();
+            string Folder = Form.New_Folder();
             using (Form F = new Form())
             {
                 Drag(F.Get<Panel>("LETTER"), 30, 7, 0, 7, 0);
