@@ -153,6 +153,19 @@ namespace ORAO_BASKET.Tests
             }
         }
         [Fact]
+        public void OneByteDataBlockKeepsItsLabelAndAProgramWithoutStartIsNotLinked()
+        {
+            const string Source = ":START ADDRESS: $0400\n\tLDA :DATA:\n\tRTS\n:DATA:\n\t$0A\n:END DATA:";
+            using (Form F = new Form())
+            {
+                Assert.Equal(new[] { "0400 AD", "0401 04", "0402 04", "0403 60", "0404 0A" }, Assemble(F, Source, "ASSEMBLER_HEXDUMP_BUTTON"));
+                string[] Loader = Assemble(F, Source, "ASSEMBLER_BASIC_BUTTON");
+                Assert.Contains("DATA 173,4,4,96,10", Loader.Last());
+                Assert.DoesNotContain(Loader, L => L.Contains("LNK"));
+            }
+        }
+
+        [Fact]
         public void MissingLabelReferenceIsRefusedAndNothingIsExported()
         {
             string Source = ":START ADDRESS: $0400\n:START: LDA #$01\n\tJMP :NOWHERE:\n:END:";

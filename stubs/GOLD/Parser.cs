@@ -1,5 +1,5 @@
 // A small stand-in for the GOLD Parser engine, written for this program: only the members that
-// ORAO BASKET calls. LoadTables reads a plain text grammar (terminals as regular expressions,
+// the BASIC tab calls. LoadTables reads a plain text grammar (terminals as regular expressions,
 // rules in BNF; the format is described at the top of "ORAO BASIC.egt"), not compiled GOLD
 // tables. Parse() reads one token per call and feeds it to an Earley recognizer, so a syntax
 // error is reported at the first token that no parse of the grammar can take.
