@@ -150,32 +150,37 @@ namespace ORAO_BASKET
 			Numerisane = Naredbe.ToArray();
 			return Greška;
 		}
-		private Boolean Numeriši_Osnovni_Dokument()
+		/// <summary>
+		/// Numbers the lines from the first number and step of the given boxes; on an error it
+		/// tells the user and returns null.
+		/// </summary>
+		private string [] Numeriši_Uz_Poruku(string [] Linije , NumericUpDown Prvi_Broj , NumericUpDown Korak_Linija)
 		{
 			string [] Numerisane;
-			string Greška = Numeriši_Programske_Linije(Izvorni_Program.Lines , (int) Broj_Prve_Linije.Value , (int) Korak.Value , out Numerisane);
+			string Greška = Numeriši_Programske_Linije(Linije , (int) Prvi_Broj.Value , (int) Korak_Linija.Value , out Numerisane);
 			if (Greška != string.Empty)
 			{
 				MessageBox.Show(Greška , " Basic Line Number Error !" , MessageBoxButtons.OK , MessageBoxIcon.Hand);
-				return false;
 			}
+			return Numerisane;
+		}
+		private Boolean Numeriši_Osnovni_Dokument()
+		{
+			string [] Numerisane = Numeriši_Uz_Poruku(Izvorni_Program.Lines , Broj_Prve_Linije , Korak);
+			if (Numerisane == null)
+				return false;
 			Numerisani_Program.Lines = Numerisane;
 			return true;
 		}
 		/// <summary>
 		/// Numbers the hidden BASIC text box in place for the IMAGE, SPRITE and FONT tabs; on an
-		/// error it tells the user and leaves the lines unnumbered.
+		/// error the lines stay unnumbered.
 		/// </summary>
 		void SET_BASIC_LINE_NUMBERS(NumericUpDown First_Line_Number , NumericUpDown Step)
 		{
-			string [] Numbered;
-			string Error = Numeriši_Programske_Linije(BASIC.Lines , (int) First_Line_Number.Value , (int) Step.Value , out Numbered);
-			if (Error != string.Empty)
-			{
-				MessageBox.Show(Error , " Basic Line Number Error !" , MessageBoxButtons.OK , MessageBoxIcon.Hand);
-				return;
-			}
-			BASIC.Lines = Numbered;
+			string [] Numbered = Numeriši_Uz_Poruku(BASIC.Lines , First_Line_Number , Step);
+			if (Numbered != null)
+				BASIC.Lines = Numbered;
 		}
 		void SET_BASIC_PROGRAM_LINE_NUMBERS()
 		{

@@ -21,7 +21,7 @@ namespace ORAO_BASKET.Tests
             F.Call("UPDATE_BUTTONClick", null, EventArgs.Empty);
         }
 
-        static byte[] Bytes(string Text) => Encoding.GetEncoding("windows-1251").GetBytes(Text);
+        static byte[] Bytes(string Text) => Form.WIN1251.GetBytes(Text);
 
         [Fact]
         public void WrongLineIsRefusedOnEnterAndArrowsAndKeepsTheCaret()

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,7 +29,7 @@ namespace ORAO_BASKET.Tests
 
         static void Export(Form F) => F.Call("Izvezi_U_TAP_Dokument_OpcijaClick", null, EventArgs.Empty);
 
-        static byte[] Bytes(string Text) => Encoding.GetEncoding("windows-1251").GetBytes(Text);
+        static byte[] Bytes(string Text) => Form.WIN1251.GetBytes(Text);
 
         [Fact]
         public void SourceLineWithWrongSyntaxIsMarkedWhenLeftOrEntered()
@@ -158,7 +157,7 @@ namespace ORAO_BASKET.Tests
                 F.Answer(D + "/IGRA.txt", D + "/IGRA.basic.tap");
                 Export(F);
                 Assert.Equal(SOURCE_LINES, File.ReadAllLines(D + "/IGRA.osnovni.txt"));
-                Assert.Equal(YUSCII, File.ReadAllLines(D + "/IGRA.basic.txt", Encoding.GetEncoding("windows-1251")));
+                Assert.Equal(YUSCII, File.ReadAllLines(D + "/IGRA.basic.txt", Form.WIN1251));
                 Assert.Equal(Bytes("IGRA      " + string.Concat(YUSCII.Select(L => L + "\r"))), File.ReadAllBytes(D + "/IGRA.basic.tap"));
                 Assert.Empty(F.Messages);
             }

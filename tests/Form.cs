@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,6 +20,9 @@ namespace ORAO_BASKET.Tests
     /// </summary>
     public sealed class Form : IDisposable
     {
+        /// <summary>The code page the program writes its documents and tapes in.</summary>
+        public static readonly Encoding WIN1251 = Encoding.GetEncoding("windows-1251");
+
         public readonly MainForm Main = new MainForm();
         public readonly List<string> Messages = new List<string>();
         readonly Queue<string> Paths = new Queue<string>();

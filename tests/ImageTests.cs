@@ -206,8 +206,6 @@ namespace ORAO_BASKET.Tests
             }
         }
 
-        static readonly Encoding ENC = Encoding.GetEncoding("windows-1251");
-
         [Fact]
         public void J15_ExportDocumentAndTapFilesAreSaved()
         {
@@ -217,12 +215,12 @@ namespace ORAO_BASKET.Tests
                 string Txt = Path.Combine(Dir, "pic.basic.txt");
                 F.Answer(Txt);
                 F.Call("IMAGE_SAVE_EXPORT_DOCUMENTClick", null, EventArgs.Empty);
-                Assert.Equal(Doc(F), File.ReadAllLines(Txt, ENC));
+                Assert.Equal(Doc(F), File.ReadAllLines(Txt, Form.WIN1251));
 
                 F.Answer(Path.Combine(Dir, "pic"));
                 F.Call("IMAGE_SAVE_TAP_DOCUMENTClick", null, EventArgs.Empty);
                 Assert.Equal("pic       " + string.Concat(Doc(F).Select(L => L + "\r")),
-                    File.ReadAllText(Path.Combine(Dir, "pic.basic.tap"), ENC));
+                    File.ReadAllText(Path.Combine(Dir, "pic.basic.tap"), Form.WIN1251));
 
                 Check(F, "IMAGE_ASSEMBLER_BUTTON");
                 F.Answer(Path.Combine(Dir, "pic"));

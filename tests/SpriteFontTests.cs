@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,8 +9,6 @@ namespace ORAO_BASKET.Tests
 {
     public class SpriteFontTests
     {
-        static readonly Encoding WIN1251 = Encoding.GetEncoding("windows-1251");
-
         /// <summary>Presses the left button on one cell, drags to another and lets go.</summary>
         static void Drag(Control Table, int Cell, int X1, int Y1, int X2, int Y2)
         {
@@ -76,7 +73,7 @@ namespace ORAO_BASKET.Tests
                 Assert.Contains("130 DATA 128,0,0", F.Main.SPRITE_EXPORT_DOCUMENT.Text);
                 F.Answer(Path.Combine(Folder, "ŠAH.basic.tap"));
                 F.Call("SPRITE_SAVE_TAP_DOCUMENTClick", null, EventArgs.Empty);
-                Assert.StartsWith("^AH       100 REM", File.ReadAllText(Path.Combine(Folder, "SAH.basic.tap"), WIN1251));
+                Assert.StartsWith("^AH       100 REM", File.ReadAllText(Path.Combine(Folder, "SAH.basic.tap"), Form.WIN1251));
 
                 F.Get<RadioButton>("SPRITE_ASSEMBLER_BUTTON").Checked = true;
                 F.Get<NumericUpDown>("SPRITE_ASSEMBLER_DECIMAL_ADDRESS").Value = 8192;
@@ -84,10 +81,10 @@ namespace ORAO_BASKET.Tests
                 Assert.Equal(new[] { ":START ADDRESS: $2000", "", ":DATA:", "\t$80" }, F.Main.SPRITE_EXPORT_DOCUMENT.Lines.Take(4));
                 F.Answer(Path.Combine(Folder, "sprite.assembler.txt"), Path.Combine(Folder, "SPRITE.assembler.tap"));
                 F.Call("SPRITE_SAVE_EXPORT_DOCUMENTClick", null, EventArgs.Empty);
-                Assert.Equal(F.Main.SPRITE_EXPORT_DOCUMENT.Lines, File.ReadAllLines(Path.Combine(Folder, "sprite.assembler.txt"), WIN1251));
+                Assert.Equal(F.Main.SPRITE_EXPORT_DOCUMENT.Lines, File.ReadAllLines(Path.Combine(Folder, "sprite.assembler.txt"), Form.WIN1251));
                 F.Call("SPRITE_SAVE_TAP_DOCUMENTClick", null, EventArgs.Empty);
                 byte[] Tape = File.ReadAllBytes(Path.Combine(Folder, "SPRITE.assembler.tap"));
-                Assert.Equal("SPRITE    ", WIN1251.GetString(Tape, 0, 10));
+                Assert.Equal("SPRITE    ", Form.WIN1251.GetString(Tape, 0, 10));
                 Assert.Equal(new byte[] { 0x00, 0x20, 0x1F, 0x20, 0x80, 0x00, 0x00 }, Tape.Skip(10).Take(7));
                 Assert.Equal(10 + 4 + 32, Tape.Length);
                 Assert.Empty(F.Messages);
@@ -203,14 +200,14 @@ namespace ORAO_BASKET.Tests
                 Assert.Contains("40 DATA 128,0,0,0,0,0,0,0", F.Main.FONT_EXPORT_DOCUMENT.Text);
                 F.Answer(Path.Combine(Folder, "LETTER.basic.tap"));
                 F.Call("FONT_SAVE_TAP_DOCUMENTClick", null, EventArgs.Empty);
-                Assert.Equal("LETTER    10 REM", File.ReadAllText(Path.Combine(Folder, "LETTER.basic.tap"), WIN1251).Substring(0, 16));
+                Assert.Equal("LETTER    10 REM", File.ReadAllText(Path.Combine(Folder, "LETTER.basic.tap"), Form.WIN1251).Substring(0, 16));
 
                 F.Get<RadioButton>("FONT_ASSEMBLER_BUTTON").Checked = true;
                 Form.Raise(F.Get<TextBox>("FONT_ASSEMBLER_HEXADECIMAL_ADDRESS"), "OnKeyPress", new KeyPressEventArgs('\r'));
                 Assert.Equal(":START ADDRESS: $1000", F.Main.FONT_EXPORT_DOCUMENT.Lines[0]);
                 F.Answer(Path.Combine(Folder, "a.assembler.txt"), Path.Combine(Folder, "ELEVENCHARS.assembler.tap"), Path.Combine(Folder, "LETTER.assembler.tap"));
                 F.Call("FONT_SAVE_EXPORT_DOCUMENTClick", null, EventArgs.Empty);
-                Assert.Equal(F.Main.FONT_EXPORT_DOCUMENT.Lines, File.ReadAllLines(Path.Combine(Folder, "a.assembler.txt"), WIN1251));
+                Assert.Equal(F.Main.FONT_EXPORT_DOCUMENT.Lines, File.ReadAllLines(Path.Combine(Folder, "a.assembler.txt"), Form.WIN1251));
                 F.Call("FONT_SAVE_TAP_DOCUMENTClick", null, EventArgs.Empty);
                 Assert.Contains("Max length of TAP file name is ten characters.", F.Messages.Single());
                 Assert.Equal(new byte[] { 0x00, 0x10, 0x07, 0x10, 0x80, 0x00 }, File.ReadAllBytes(Path.Combine(Folder, "LETTER.assembler.tap")).Skip(10).Take(6));
