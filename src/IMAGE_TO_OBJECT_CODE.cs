@@ -60,7 +60,7 @@ namespace ORAO_BASKET
                         if (W < Width)
                         {
                             C = 0;
-                            while (B == 0)
+                            while ((B >= 0) && (B < 1))
                             {
                                 C++;
                                 W++;
@@ -104,7 +104,7 @@ namespace ORAO_BASKET
                     {
                         B = ORG.GetPixel(W, H).GetBrightness();
                         C = 0;
-                        while (B == 0)
+                        while ((B >= 0) && (B < 1))
                         {
                             C++;
                             W++;
@@ -202,6 +202,7 @@ namespace ORAO_BASKET
             byte[] Image_Values = new byte[Byte_Length];
             Marshal.Copy(Image_Pointer, Image_Values, 0, Byte_Length);
             Image.UnlockBits(Image_Data);
+            Image.Dispose();
 
             //--------------------------------------------------
             //  EXTRACT PIXEL VALUES

@@ -76,9 +76,10 @@ namespace ORAO_BASKET
           foreach (Disassembly L in DASM)
           {
             e = true;
-            // These reserved labels mark placement and program bounds and are never referenced as
-            // operands, so they are left out of the unused-label check.
-            if ((L.Label != string.Empty) && (L.Label != ":START ADDRESS:") && (L.Label != ":START:") && (L.Label != ":END:"))
+            // These reserved labels, and the labels that close a :DATA: block, mark placement and
+            // program bounds and are never referenced as operands, so they are left out of the
+            // unused-label check.
+            if ((L.Label != string.Empty) && (L.Label != ":START ADDRESS:") && (L.Label != ":START:") && (L.Label != ":END:") && !L.Label.StartsWith(":END DATA"))
             {
               e = false;
               foreach (Disassembly L1 in DASM)
@@ -731,7 +732,11 @@ namespace ORAO_BASKET
                   }
                   return q;
                 }
-                continue;
+                // Answering YES goes on to the next line, unless the address is past RAM too.
+                if (Convert.ToInt32(CHECK_ADDRESS.Current_Instruction_Memory_ADDRESS, 16) <= RAM)
+                {
+                  continue;
+                }
               }
 
               // An address above RAM is a hard error that no warning setting can skip.

@@ -802,19 +802,20 @@ public partial class MainForm : Form
        }
      }
    }
-  else if (ASSEMBLER_HEXDUMP_BUTTON.Checked == true && HEXDUMP.Lines.Length < RAM)
+  else if (ASSEMBLER_HEXDUMP_BUTTON.Checked == true)
    {
     bool TRUE = HEXDUMP_UPDATE();
-    if (TRUE == true && HEXDUMP.Text != string.Empty)
+    // The size is checked on the dump just made, as for the disassembler view above.
+    if (TRUE == true && HEXDUMP.Text != string.Empty && HEXDUMP.Lines.Length < RAM)
      {
       CREATE_ASSEMBLER_TAP();
       return;
      }
    }
-  else if (ASSEMBLER_BASIC_BUTTON.Checked == true && BASIC.Text.Length < RAM)
+  else if (ASSEMBLER_BASIC_BUTTON.Checked == true)
    {
     bool TRUE = BASIC_UPDATE();
-    if (TRUE == true && BASIC.Text != string.Empty)
+    if (TRUE == true && BASIC.Text != string.Empty && BASIC.Text.Length < RAM)
      {
       CREATE_BASIC_TAP();
      }
@@ -839,8 +840,8 @@ public partial class MainForm : Form
   SAVE_TAP_DIALOG.DefaultExt = "assembler.tap";
   SAVE_TAP_DIALOG.Filter = "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
   SAVE_TAP_DIALOG.Title = "Select TAP document to save ASSEMBLER program";
-  SAVE_DIALOG.SupportMultiDottedExtensions = true;
-  SAVE_DIALOG.RestoreDirectory = true;
+  SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+  SAVE_TAP_DIALOG.RestoreDirectory = true;
 
   // The dialog is shown again until a valid name is saved or the user cancels.
   while (TAP_FILE_ERROR == false)

@@ -24,11 +24,11 @@ namespace ORAO_BASKET
 			Boolean Išlazak = false;
 			SAVE_TAP_DIALOG.InitialDirectory = "ORAO TAP";
 			SAVE_TAP_DIALOG.FileName = "Select TAP document";
-			SAVE_DIALOG.DefaultExt = "basic.tap";
+			SAVE_TAP_DIALOG.DefaultExt = "basic.tap";
 			SAVE_TAP_DIALOG.Filter = "Basic TAP documents|*.basic.tap|Text documents|*.txt|All documents|*.*";
 			SAVE_TAP_DIALOG.Title = "Select TAP document to save BASIC program";
-			SAVE_DIALOG.SupportMultiDottedExtensions = true;
-			SAVE_DIALOG.RestoreDirectory = true;
+			SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+			SAVE_TAP_DIALOG.RestoreDirectory = true;
 			while (!Išlazak)
 			{
 				DialogResult rezultat = SAVE_TAP_DIALOG.ShowDialog();
@@ -479,9 +479,9 @@ namespace ORAO_BASKET
 				if (rezultat == DialogResult.OK)
 				{
 					string imeputanje = Snimi_Dokument_Dijalog.FileName;
-					// Everything from the first '.' in the full path is dropped. A dot in a folder
-					// name would therefore cut the path short.
-					imeOsnovnog = imeputanje.Split('.')[0];
+					// Everything from the first '.' in the file name is dropped; a dot in a folder
+					// name stays.
+					imeOsnovnog = Path.Combine(Path.GetDirectoryName(imeputanje) , Path.GetFileName(imeputanje).Split('.')[0]);
 					System.IO.File.WriteAllLines(imeOsnovnog + ".osnovni.txt" , Izvorni_Program.Lines);
 					File.WriteAllLines(imeOsnovnog + ".basic.txt" , Pomoćni_Prikaz1.Lines , kod);
 				}
@@ -608,7 +608,7 @@ namespace ORAO_BASKET
 						}
 					}
 				}
-				else if (e.Control == true && e.KeyCode == Keys.A)
+				if (e.Control == true && e.KeyCode == Keys.A)
 				{
 					Izvorni_Program.SelectAll();
 				}
@@ -699,9 +699,9 @@ namespace ORAO_BASKET
 					}
 				}
 			}
-			else if (e.Control == true && e.KeyCode == Keys.A)
+			if (e.Control == true && e.KeyCode == Keys.A)
 			{
-				Izvorni_Program.SelectAll();
+				Numerisani_Program.SelectAll();
 			}
 		}
 		void Numerisani_ProgramKeyPress(object sender , KeyPressEventArgs e)

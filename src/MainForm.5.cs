@@ -38,12 +38,16 @@ namespace ORAO_BASKET
 		if ( result == DialogResult.OK )
 		{
 		 // The bitmap file is read straight from the chosen path. The checks below reject it
-		 // before it reaches the picture box.
-		 Bitmap bmp_image = new Bitmap( IMAGE_LOAD_DIALOG.FileName );			
+		 // before it reaches the picture box; a file that is not an image gives no bitmap and is
+		 // rejected as a wrong format.
+		 Bitmap bmp_image = null;
+		 try { bmp_image = new Bitmap( IMAGE_LOAD_DIALOG.FileName ); }
+		 catch ( ArgumentException ) { }
 
 		// check pixel format of source bitmap -------------		
-		  if( bmp_image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format1bppIndexed )
+		  if( bmp_image == null || bmp_image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format1bppIndexed )
 		      {
+		      if ( bmp_image != null ) bmp_image.Dispose();
 			  MessageBox.Show
 			  
 		    ( "Selected image is not in correct format.   " + 
@@ -59,6 +63,7 @@ namespace ORAO_BASKET
 		  if ( (( bmp_image.Width  >255 )) || 
 		       (( bmp_image.Height >255 )) )
 		      {
+		      bmp_image.Dispose();
 			  MessageBox.Show
 			  
 		    ( "Selected image is not in correct format.   " + 
@@ -74,6 +79,7 @@ namespace ORAO_BASKET
 
 	    // The picture box image is the single source that every later conversion reads. It must be
 	    // set before the export document is refreshed.
+	    if ( IMAGE_PICTUREBOX.Image != null ) IMAGE_PICTUREBOX.Image.Dispose();
 	    IMAGE_PICTUREBOX.Image = bmp_image;
 	    this.Refresh();
 			
@@ -191,11 +197,11 @@ private void SAVE_IMAGE_BASIC_DOCUMENT()
 
 	SAVE_TAP_DIALOG.InitialDirectory		= "ORAO TAP";
 	SAVE_TAP_DIALOG.FileName 				= "Select TAP document";
-	SAVE_DIALOG.DefaultExt 					= "basic.tap";		
+	SAVE_TAP_DIALOG.DefaultExt 				= "basic.tap";		
 	SAVE_TAP_DIALOG.Filter 					= "Basic TAP documents|*.basic.tap|Text documents|*.txt|All documents|*.*";
 	SAVE_TAP_DIALOG.Title					= "Select TAP document to save BASIC program";
-	SAVE_DIALOG.SupportMultiDottedExtensions = true; 
-	SAVE_DIALOG.RestoreDirectory			= true;
+	SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true; 
+	SAVE_TAP_DIALOG.RestoreDirectory			= true;
 
 	// Repeat the dialog until a valid name is saved or the user cancels. Cancel ends the loop
 	// without writing anything.
@@ -321,8 +327,8 @@ private void SAVE_IMAGE_HEXDUMP_DOCUMENT()
 	SAVE_TAP_DIALOG.DefaultExt 				= "assembler.tap";		
 	SAVE_TAP_DIALOG.Filter 					= "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
 	SAVE_TAP_DIALOG.Title					= "Select TAP document to save ASSEMBLER program";
-	SAVE_DIALOG.SupportMultiDottedExtensions = true; 
-	SAVE_DIALOG.RestoreDirectory			= true;
+	SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true; 
+	SAVE_TAP_DIALOG.RestoreDirectory			= true;
 
 	while ( OK == false )
 	      {
@@ -427,8 +433,8 @@ private void SAVE_IMAGE_ASSEMBLER_DOCUMENT()
 	SAVE_TAP_DIALOG.DefaultExt 				= "assembler.tap";		
 	SAVE_TAP_DIALOG.Filter 					= "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
 	SAVE_TAP_DIALOG.Title					= "Select TAP document to save ASSEMBLER program";
-	SAVE_DIALOG.SupportMultiDottedExtensions = true; 
-	SAVE_DIALOG.RestoreDirectory			= true;
+	SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true; 
+	SAVE_TAP_DIALOG.RestoreDirectory			= true;
 
 	while ( OK == false )
 	      {
@@ -961,14 +967,15 @@ void IMAGE_HEXDUMP_DECIMAL_ADDRESSValueChanged(object sender, EventArgs e)
 
 void IMAGE_HEXDUMP_HEXADECIMAL_ADDRESSKeyPress(object sender, KeyPressEventArgs e)
 {
-	// Only Enter commits the typed hex address. Text that is not valid hexadecimal makes
-	// Convert.ToInt32 throw. A value outside the numeric box's range is rejected when it is
-	// assigned to Value.
+	// Only Enter commits the typed hex address. Text that is not hexadecimal is replaced by the
+	// address the numeric box holds.
 	if (e.KeyChar == '\r')
 	{
-	 int adresa					 = Convert.ToInt32(IMAGE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text,16);
-
-	 IMAGE_ASSEMBLER_DECIMAL_ADDRESS.Value		= adresa;
+	 int adresa;
+	 if (int.TryParse(IMAGE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out adresa))
+	  IMAGE_ASSEMBLER_DECIMAL_ADDRESS.Value		= adresa;
+	 else
+	  IMAGE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text	= ((int)IMAGE_ASSEMBLER_DECIMAL_ADDRESS.Value).ToString ("X4");
 
  	 // Read back from the decimal box so that both fields and the stored address agree.
  	 Image_Start_Address			= IMAGE_ASSEMBLER_DECIMAL_ADDRESS.Text;

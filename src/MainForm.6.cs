@@ -78,10 +78,8 @@ namespace ORAO_BASKET
 				// -30 rounds toward zero to 0.
 				Sprite_start_X = e.X / 30;
 				Sprite_start_Y = e.Y / 30;
-				Sprite_end_X = e.X / 30;
-				Sprite_end_Y = e.Y / 30;
 				// The clamps keep the cell index inside 0..15 when the press lands on the
-				// control's border or beyond the 16 cells.
+				// control's border or beyond the 16 cells; the end point starts on the clamped cell.
 				if (Sprite_start_X > 15) {
 					Sprite_start_X = 15;
 				}
@@ -98,6 +96,8 @@ namespace ORAO_BASKET
 					Sprite_start_Y = 0;
 				}
 				
+				Sprite_end_X = Sprite_start_X;
+				Sprite_end_Y = Sprite_start_Y;
 				Sprite_delta = 0;
 				Sprite_delta_X = 0;
 				Sprite_delta_Y = 0;
@@ -727,12 +727,13 @@ namespace ORAO_BASKET
 						Y1 = temp;
 					}
 					
-					// A single cell, or a block of at most 2×2, is negated once per cell. The
-					// general border loops would otherwise negate some cells twice; for a 1×1
-					// drag, for example, rows Y1 and Y2 are the same row.
+					// A single cell, or a rectangle at most two cells wide or high, has no inside
+					// and is negated once per cell. The general border loops would otherwise
+					// negate some cells twice; for a one-row drag, for example, rows Y1 and Y2
+					// are the same row.
 					if (X1 == X2 && Y1 == Y2) {
 						Sprite_Bits[X1, Y1] = -(Sprite_Bits[X1, Y1]);
-					} else if (X2 - X1 <= 1 && Y2 - Y1 <= 1) {
+					} else if (X2 - X1 <= 1 || Y2 - Y1 <= 1) {
 						for (X = X1; X <= X2; X++) {
 							for (Y = Y1; Y <= Y2; Y++) {
 								Sprite_Bits[X, Y] = -(Sprite_Bits[X, Y]);

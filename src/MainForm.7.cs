@@ -174,12 +174,15 @@ namespace ORAO_BASKET
 
      private void SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESSKeyPress(object sender, KeyPressEventArgs e)
      {
-       // Only Enter applies the typed hex text. Text that is not valid hex throws in
-       // Convert.ToInt32, and a value outside the decimal box's range is rejected by the box.
+       // Only Enter applies the typed hex text. Text that is not valid hex is replaced by the
+       // address the decimal box holds.
        if ((e.KeyChar == '\x0D') || (e.KeyChar == '\x0D'))
        {
-         int DECIMAL = Convert.ToInt32(SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text, 16);
-         SPRITE_ASSEMBLER_DECIMAL_ADDRESS.Value = DECIMAL;
+         int DECIMAL;
+         if (int.TryParse(SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out DECIMAL))
+           SPRITE_ASSEMBLER_DECIMAL_ADDRESS.Value = DECIMAL;
+         else
+           SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESS.Text = ((int)SPRITE_ASSEMBLER_DECIMAL_ADDRESS.Value).ToString("X4");
 		       SPRITE_Start_Address = SPRITE_ASSEMBLER_DECIMAL_ADDRESS.Text;
        }
        
@@ -311,11 +314,11 @@ namespace ORAO_BASKET
 
 		 SAVE_TAP_DIALOG.InitialDirectory = "ORAO TAP";
 		 SAVE_TAP_DIALOG.FileName = "Select TAP document";
-	     SAVE_DIALOG.DefaultExt = "basic.tap";
+	     SAVE_TAP_DIALOG.DefaultExt = "basic.tap";
 		 SAVE_TAP_DIALOG.Filter = "Basic TAP documents|*.basic.tap|Text documents|*.txt|All documents|*.*";
 		 SAVE_TAP_DIALOG.Title = "Select TAP document to save BASIC program";
-		 SAVE_DIALOG.SupportMultiDottedExtensions = true;
-		 SAVE_DIALOG.RestoreDirectory = true;
+		 SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+		 SAVE_TAP_DIALOG.RestoreDirectory = true;
 
 	     // The dialog is shown again after a name that is too long, until a valid name is saved or
 	     // the dialog is cancelled.
@@ -430,8 +433,8 @@ namespace ORAO_BASKET
 	     SAVE_TAP_DIALOG.DefaultExt = "assembler.tap";
 		 SAVE_TAP_DIALOG.Filter = "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
 		 SAVE_TAP_DIALOG.Title = "Select TAP document to save ASSEMBLER program";
-		 SAVE_DIALOG.SupportMultiDottedExtensions = true;
-		 SAVE_DIALOG.RestoreDirectory = true;
+		 SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+		 SAVE_TAP_DIALOG.RestoreDirectory = true;
 
 	     while (REPEAT == false)
 	     {
@@ -530,8 +533,8 @@ namespace ORAO_BASKET
 	     SAVE_TAP_DIALOG.DefaultExt = "assembler.tap";
 		 SAVE_TAP_DIALOG.Filter = "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
 		 SAVE_TAP_DIALOG.Title = "Select TAP document to save ASSEMBLER program";
-		 SAVE_DIALOG.SupportMultiDottedExtensions = true;
-		 SAVE_DIALOG.RestoreDirectory = true;
+		 SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+		 SAVE_TAP_DIALOG.RestoreDirectory = true;
 
 	     while (REPEAT == false)
 	     {
@@ -678,14 +681,13 @@ namespace ORAO_BASKET
 	     OUTPUT = File.ReadAllText(LOAD_DIALOG.FileName, ASCII_CODE);
 
 	     string[] TABLE = OUTPUT.Split(',');
+	     if (!DOCUMENT_HOLDS_NUMBERS(TABLE, 256)) return;
 
 	    int INDEX = 0;
 	     for(int X = 0; X < 16; X++)
 	     {
 	 	  for(int Y = 0; Y < 16; Y++)
 		  {
-	       // The file must hold at least 256 integers. Fewer entries, or one that is not an
-	       // integer, throws here and leaves the grid partly overwritten.
 	       Sprite_Bits[X, Y] = int.Parse(TABLE[INDEX]);
 
            INDEX++;
@@ -696,6 +698,39 @@ namespace ORAO_BASKET
 
 		 UPDATE_SPRITE_EXPORT_DOCUMENT();
         }
+     }
+
+
+     // Tells whether the first COUNT values of a sprite, letter or font document are whole
+     // numbers. If not, the user is told and the caller loads nothing, so no grid is left partly
+     // overwritten.
+     private bool DOCUMENT_HOLDS_NUMBERS(string[] TABLE, int COUNT)
+     {
+       int VALUE;
+       for (int INDEX = 0; INDEX < COUNT; INDEX++)
+       {
+         if ((INDEX >= TABLE.Length) || !int.TryParse(TABLE[INDEX], out VALUE))
+         {
+           MessageBox.Show(" Selected document is not in correct format.   \n\n It must hold " + COUNT + " numbers separated by commas.   ", " Error !", MessageBoxButtons.OK, MessageBoxIcon.Error);
+           return false;
+         }
+       }
+       return true;
+     }
+
+
+     // Reads the image of a sprite, letter or font loader, which reads WIDTH x HEIGHT pixels of
+     // it. A file that is not an image, or a smaller image, is refused with a message and gives
+     // null.
+     private Bitmap LOAD_BITMAP(string FILE, int WIDTH, int HEIGHT)
+     {
+       Bitmap IMAGE = null;
+       try { IMAGE = new Bitmap(FILE); }
+       catch (ArgumentException) { }
+       if ((IMAGE != null) && (IMAGE.Width >= WIDTH) && (IMAGE.Height >= HEIGHT)) return IMAGE;
+       if (IMAGE != null) IMAGE.Dispose();
+       MessageBox.Show("Selected image is not in correct format.   \n\nImage size must be at least " + WIDTH + " x " + HEIGHT + " pixels.   \n\n", "Image format error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+       return null;
      }
 
 
@@ -732,8 +767,9 @@ namespace ORAO_BASKET
 
 	  if (REPLAY == DialogResult.OK)
 	  {
-          // The image must be at least 16x16, or GetPixel throws.
-          Bitmap Image = new Bitmap(LOAD_DIALOG.FileName);
+          // Only the top left 16x16 pixels are read.
+          Bitmap Image = LOAD_BITMAP(LOAD_DIALOG.FileName, 16, 16);
+          if (Image == null) return;
 		  
 	      for (int X = 0; X < 16; X++)
 		  {
@@ -751,6 +787,7 @@ namespace ORAO_BASKET
 			}
 		   }
 		  }
+          Image.Dispose();
 
        REDRAW_SPRITE();
 
@@ -918,6 +955,7 @@ namespace ORAO_BASKET
 	  	  }
   	}
 
+     if (FONT_LETTERS.Image != null) FONT_LETTERS.Image.Dispose();
      FONT_LETTERS.Image = tMAP;
 	 }
 
@@ -1037,16 +1075,15 @@ namespace ORAO_BASKET
         Letter_start_X = e.X / 30;
         Letter_start_Y = e.Y / 30;
 
-        Letter_end_X = e.X / 30;
-        Letter_end_Y = e.Y / 30;
-
-        // Only the start point is clamped; the end point keeps the raw cell index until it is
-        // updated elsewhere.
+        // The start point is clamped to the grid, and the end point starts on the same cell.
         if (Letter_start_X > 7) Letter_start_X = 7;
         if (Letter_start_Y > 7) Letter_start_Y = 7;
 
         if (Letter_start_X < 0) Letter_start_X = 0;
         if (Letter_start_Y < 0) Letter_start_Y = 0;
+
+        Letter_end_X = Letter_start_X;
+        Letter_end_Y = Letter_start_Y;
 
         Letter_delta = 0;
 

@@ -740,9 +740,9 @@ namespace ORAO_BASKET
 						return;
 					}
 
-					// Rectangles two cells or smaller in each direction have no interior. Toggling
+					// Rectangles two cells or smaller in either direction have no interior. Toggling
 					// each cell once avoids edges that overlap, and so would cancel out.
-					if (X2 - X1 <= 1 && Y2 - Y1 <= 1)
+					if (X2 - X1 <= 1 || Y2 - Y1 <= 1)
 					{
 						for (int X = X1; X <= X2; X++)
 						{

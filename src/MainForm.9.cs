@@ -17,12 +17,14 @@ namespace ORAO_BASKET
         {
             if (e.KeyChar == '\r' || e.KeyChar == '\r')
             {
-                // Enter commits the hex address. Convert.ToInt32 throws on text that is not hex,
-                // and setting Value throws if the number is outside the numeric box's range. Start
-                // address text is read back from the decimal box, so it follows that box's
-                // formatting.
-                int FONT_HEXADECIMAL_ADDRESS = Convert.ToInt32(FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Text, 16);
-                FONT_ASSEMBLER_DECIMAL_ADDRESS.Value = FONT_HEXADECIMAL_ADDRESS;
+                // Enter commits the hex address. Text that is not hex is replaced by the address
+                // the decimal box holds. Start address text is read back from the decimal box, so
+                // it follows that box's formatting.
+                int FONT_HEXADECIMAL_ADDRESS;
+                if (int.TryParse(FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out FONT_HEXADECIMAL_ADDRESS))
+                    FONT_ASSEMBLER_DECIMAL_ADDRESS.Value = FONT_HEXADECIMAL_ADDRESS;
+                else
+                    FONT_ASSEMBLER_HEXADECIMAL_ADDRESS.Text = ((int)FONT_ASSEMBLER_DECIMAL_ADDRESS.Value).ToString("X4");
                 FONT_Start_Address = FONT_ASSEMBLER_DECIMAL_ADDRESS.Text;
             }
 
@@ -127,11 +129,11 @@ namespace ORAO_BASKET
 
             SAVE_TAP_DIALOG.InitialDirectory = "ORAO TAP";
             SAVE_TAP_DIALOG.FileName = "Select TAP document";
-            SAVE_DIALOG.DefaultExt = "basic.tap";
+            SAVE_TAP_DIALOG.DefaultExt = "basic.tap";
             SAVE_TAP_DIALOG.Filter = "Basic TAP documents|*.basic.tap|Text documents|*.txt|All documents|*.*";
             SAVE_TAP_DIALOG.Title = "Select TAP document to save BASIC program";
-            SAVE_DIALOG.SupportMultiDottedExtensions = true;
-            SAVE_DIALOG.RestoreDirectory = true;
+            SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+            SAVE_TAP_DIALOG.RestoreDirectory = true;
 
             // The loop repeats the dialog until a save succeeds or the user cancels. On either
             // exit the dialog's file name is reset to the placeholder.
@@ -234,8 +236,8 @@ namespace ORAO_BASKET
             SAVE_TAP_DIALOG.DefaultExt = "assembler.tap";
             SAVE_TAP_DIALOG.Filter = "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
             SAVE_TAP_DIALOG.Title = "Select TAP document to save ASSEMBLER program";
-            SAVE_DIALOG.SupportMultiDottedExtensions = true;
-            SAVE_DIALOG.RestoreDirectory = true;
+            SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+            SAVE_TAP_DIALOG.RestoreDirectory = true;
 
             while (FileSaveDone == false)
             {
@@ -322,8 +324,8 @@ namespace ORAO_BASKET
             SAVE_TAP_DIALOG.DefaultExt = "assembler.tap";
             SAVE_TAP_DIALOG.Filter = "Assembler TAP documents|*.assembler.tap|Text documents|*.txt|All documents|*.*";
             SAVE_TAP_DIALOG.Title = "Select TAP document to save ASSEMBLER program";
-            SAVE_DIALOG.SupportMultiDottedExtensions = true;
-            SAVE_DIALOG.RestoreDirectory = true;
+            SAVE_TAP_DIALOG.SupportMultiDottedExtensions = true;
+            SAVE_TAP_DIALOG.RestoreDirectory = true;
 
             while (FileSaveDone == false)
             {
@@ -450,14 +452,13 @@ namespace ORAO_BASKET
                 string BINARY_DATA = File.ReadAllText(LOAD_DIALOG.FileName, PROPER_ENCODING);
 
                 string[] LETTER_DATA_BUFFER = BINARY_DATA.Split(',');
+                if (!DOCUMENT_HOLDS_NUMBERS(LETTER_DATA_BUFFER, 64)) return;
 
                 int Letter_Counter = 0;
 
                 for (int y = 0; y < 8; y++)
                     for (int x = 0; x < 8; x++)
                     {
-                        // Needs at least 64 integer fields in the file; fewer, or text that is not
-                        // a number, throws.
                         Letter_Bits[x, y] = int.Parse(LETTER_DATA_BUFFER[Letter_Counter]);
                         Letter_Counter++;
                     }
@@ -499,18 +500,19 @@ namespace ORAO_BASKET
 
             if (ButtonPress == DialogResult.OK)
             {
-                Bitmap LETTER_IMAGE = new Bitmap(LOAD_DIALOG.FileName);
+                Bitmap LETTER_IMAGE = LOAD_BITMAP(LOAD_DIALOG.FileName, 8, 8);
+                if (LETTER_IMAGE == null) return;
 
                 for (int x = 0; x < 8; x++)
                     for (int y = 0; y < 8; y++)
                     {
                         // Same brightness rule as the font image: only a brightness of exactly 1
-                        // sets a cell, so light grey or anti-aliased pixels are cleared. The
-                        // bitmap must be at least 8x8.
+                        // sets a cell, so light grey or anti-aliased pixels are cleared.
                         float Pixel_Brightness = LETTER_IMAGE.GetPixel(x, y).GetBrightness();
                         if (Pixel_Brightness == 1) Letter_Bits[x, y] = 1;
                         else Letter_Bits[x, y] = -1;
                     }
+                LETTER_IMAGE.Dispose();
 
                 UPDATE_LETTER_PREVIEW_IMAGE();
                 REDRAW_LETTER();
@@ -540,6 +542,7 @@ namespace ORAO_BASKET
                     string BINARY_DATA = File.ReadAllText(LOAD_DIALOG.FileName, PROPER_ENCODING);
 
                     string[] LETTER_DATA_BUFFER = BINARY_DATA.Split(',');
+                    if (!DOCUMENT_HOLDS_NUMBERS(LETTER_DATA_BUFFER, 64)) return;
 
                     int Letter_Counter = 0;
 
@@ -658,13 +661,13 @@ namespace ORAO_BASKET
                 string BINARY_DATA = File.ReadAllText(LOAD_DIALOG.FileName, PROPER_ENCODING);
 
                 string[] FONT_DATA_BUFFER = BINARY_DATA.Split(',');
+                if (!DOCUMENT_HOLDS_NUMBERS(FONT_DATA_BUFFER, 2048)) return;
 
                 int[] FONT_DATA_INT = new int[FONT_DATA_BUFFER.Length];
 
                 int Letter_Counter = 0;
 
-                // Reads exactly 2048 values in the save order; a file with fewer comma-separated
-                // values throws. Each value is stored in both Font_Bits and FONT_DATA_INT so the
+                // Reads exactly 2048 values in the save order. Each value is stored in both Font_Bits and FONT_DATA_INT so the
                 // trailing-blank count below can scan it flat.
                 for (int x = 0; x < 256; x++)
                     for (int y = 0; y < 8; y++)
@@ -723,7 +726,8 @@ namespace ORAO_BASKET
 
             if (ButtonPress == DialogResult.OK)
             {
-                Bitmap FONT_BITMAP = new Bitmap(LOAD_DIALOG.FileName);
+                Bitmap FONT_BITMAP = LOAD_BITMAP(LOAD_DIALOG.FileName, 8, 256);
+                if (FONT_BITMAP == null) return;
 
                 int[] FONT_DATA_INT = new int[8 * 256];
 
@@ -732,8 +736,8 @@ namespace ORAO_BASKET
                 for (int x = 0; x < 256; x++)
                     for (int y = 0; y < 8; y++)
                     {
-                        // GetPixel(y, x) takes the column first, so the image must be at least 8
-                        // pixels wide and 256 high. Only pixels with brightness exactly 1 (pure
+                        // GetPixel(y, x) takes the column first, so the image is read 8 pixels
+                        // wide and 256 high. Only pixels with brightness exactly 1 (pure
                         // white, or any fully light colour) become lit cells; every other shade
                         // becomes -1.
                         float Pixel_Brightness = FONT_BITMAP.GetPixel(y, x).GetBrightness();
@@ -743,6 +747,7 @@ namespace ORAO_BASKET
                         FONT_DATA_INT[Letter_Counter] = Font_Bits[y, x];
                         Letter_Counter++;
                     }
+                FONT_BITMAP.Dispose();
 
                 Font_Letter_Counter = 0;
 
