@@ -150,7 +150,8 @@ namespace ORAO_BASKET.Tests
         [Fact]
         public void TapExportWritesSourceNumberedAndTapDocuments()
         {
-            string D = Form.New_Folder();
+            // A dot in a folder's name stays in the path.
+            string D = Directory.CreateDirectory(Form.New_Folder() + "/v1.2").FullName;
             using (Form F = new Form())
             {
                 Numbered(F, SOURCE);

@@ -17,12 +17,19 @@ namespace ORAO_BASKET.Tests
         static readonly byte[] ROWS = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x19, 0x00 };
         const string RASTER = "255,255,255,255,255,255,152,0";
 
-        // Saves a 1-bpp BMP; Rows holds (W + 7) / 8 bytes per row, leftmost pixel in the top bit.
-        static string Bmp(string Folder, string Name, int W, int H, byte[] Rows, PixelFormat Format = PixelFormat.Format1bppIndexed)
+        // Saves a 1-bpp BMP; Rows holds (W + 7) / 8 bytes per row, leftmost pixel in the top bit,
+        // and a 0 bit has the colour Dark (black when not given).
+        static string Bmp(string Folder, string Name, int W, int H, byte[] Rows, PixelFormat Format = PixelFormat.Format1bppIndexed, Color? Dark = null)
         {
             string P = Path.Combine(Folder, Name);
             using (Bitmap B = new Bitmap(W, H, Format))
             {
+                if (Dark != null)
+                {
+                    ColorPalette Palette = B.Palette;
+                    Palette.Entries[0] = Dark.Value;
+                    B.Palette = Palette;
+                }
                 if (Rows != null)
                 {
                     BitmapData D = B.LockBits(new Rectangle(0, 0, W, H), ImageLockMode.WriteOnly, Format);
@@ -82,8 +89,9 @@ namespace ORAO_BASKET.Tests
                 string[] Wrong =
                 {
                     Bmp(Dir, "colour.bmp", 8, 8, null, PixelFormat.Format24bppRgb),
-                    Bmp(Dir, "wide.bmp", 256, 8, null), Bmp(Dir, "tall.bmp", 8, 256, null),
+                    Bmp(Dir, "wide.bmp", 256, 8, null), Bmp(Dir, "tall.bmp", 8, 256, null), Path.Combine(Dir, "text.bmp"),
                 };
+                File.WriteAllText(Wrong[3], "not an image");
                 foreach (string P in Wrong)
                 {
                     F.Messages.Clear();
@@ -122,6 +130,9 @@ namespace ORAO_BASKET.Tests
                 Check(F, "IMAGE_BACKGROUND_BLACK_BUTTON");
                 Assert.Equal("0,16,0,16,0,16,3,2,2,1,8", Data(F));
                 Assert.Contains("110 M=-1", Doc(F));
+                // A grey pixel is not white, so it counts with the black ones.
+                Load(F, Bmp(Form.New_Folder(), "grey.bmp", 8, 1, new byte[] { 0x0F }, Dark: Color.Gray));
+                Assert.Equal("4,4", Data(F));
             }
         }
 
@@ -202,6 +213,10 @@ namespace ORAO_BASKET.Tests
                 Hex.Text = "6000";
                 Form.Raise(Hex, "OnKeyPress", new KeyPressEventArgs('\r'));
                 Assert.Equal(24576m, F.Get<NumericUpDown>("IMAGE_ASSEMBLER_DECIMAL_ADDRESS").Value);
+                Assert.Equal("6000 FF", Doc(F)[0]);
+                Hex.Text = "60G0";
+                Form.Raise(Hex, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.Equal("6000", Hex.Text);
                 Assert.Equal("6000 FF", Doc(F)[0]);
             }
         }

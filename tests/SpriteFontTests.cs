@@ -29,6 +29,14 @@ namespace ORAO_BASKET.Tests
             return string.Join(" ", Document.Lines.Where(L => L != "").Select(L => L.Substring(5)));
         }
 
+        /// <summary>A document and then an image were refused, each with its message.</summary>
+        static void Refused(Form F)
+        {
+            Assert.Collection(F.Messages, M => Assert.StartsWith(" Error !: Selected document is not in correct format.", M),
+                M => Assert.StartsWith("Image format error:Selected image is not in correct format.", M));
+            F.Messages.Clear();
+        }
+
         [Fact]
         public void EveryDrawingToolSetsTheSpriteCellsAndThePreviewFollows()
         {
@@ -50,11 +58,16 @@ namespace ORAO_BASKET.Tests
                 F.Get<ToolStripMenuItem>("SPRITE_Inverse").PerformClick();
                 Tool(F, "SPRITE_DRAWING_OPTIONS", "SPRITE_Line");
                 Drag(Table, 30, 0, 12, 15, 12);
+                Tool(F, "SPRITE_DRAWING_OPTIONS", "SPRITE_Rectangle");
+                Drag(Table, 30, 0, 13, 7, 13);
+                // A press on the table's last pixel takes the last cell.
+                Form.Raise(Table, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 480, 480, 0));
+                Form.Raise(Table, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 480, 480, 0));
                 string[] Rows = Bytes(F.Main.SPRITE_EXPORT_DOCUMENT).Split(' ');
                 Assert.Equal(new[] { "80", "00", "FF", "FF", "00", "00", "F0", "00", "F0", "00", "F0", "00", "F0", "00" }, Rows.Take(14));
-                Assert.Equal(new[] { "00", "C0", "00", "80", "00", "00", "00", "00", "FF", "FF" }, Rows.Skip(16).Take(10));
-                Assert.True(F.Get<ToolStripMenuItem>("SPRITE_Line").Checked);
-                Assert.False(F.Get<ToolStripMenuItem>("SPRITE_Rubber").Checked);
+                Assert.Equal(new[] { "00", "C0", "00", "80", "00", "00", "00", "00", "FF", "FF", "FF", "00", "00", "00", "00", "01" }, Rows.Skip(16));
+                Assert.True(F.Get<ToolStripMenuItem>("SPRITE_Rectangle").Checked);
+                Assert.False(F.Get<ToolStripMenuItem>("SPRITE_Line").Checked);
                 Bitmap Preview = (Bitmap)F.Get<PictureBox>("SPRITE_PREVIEW_IMAGE").Image;
                 Assert.Equal(255, Preview.GetPixel(0, 0).R);
                 Assert.Equal(0, Preview.GetPixel(1, 0).R);
@@ -79,6 +92,10 @@ namespace ORAO_BASKET.Tests
                 F.Get<NumericUpDown>("SPRITE_ASSEMBLER_DECIMAL_ADDRESS").Value = 8192;
                 Assert.Equal("2000", F.Get<TextBox>("SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESS").Text);
                 Assert.Equal(new[] { ":START ADDRESS: $2000", "", ":DATA:", "\t$80" }, F.Main.SPRITE_EXPORT_DOCUMENT.Lines.Take(4));
+                TextBox Hex = F.Get<TextBox>("SPRITE_ASSEMBLER_HEXADECIMAL_ADDRESS");
+                Hex.Text = "X";
+                Form.Raise(Hex, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.Equal("2000", Hex.Text);
                 F.Answer(Path.Combine(Folder, "sprite.assembler.txt"), Path.Combine(Folder, "SPRITE.assembler.tap"));
                 F.Call("SPRITE_SAVE_EXPORT_DOCUMENTClick", null, EventArgs.Empty);
                 Assert.Equal(F.Main.SPRITE_EXPORT_DOCUMENT.Lines, File.ReadAllLines(Path.Combine(Folder, "sprite.assembler.txt"), Form.WIN1251));
@@ -113,6 +130,13 @@ namespace ORAO_BASKET.Tests
                 F.Answer(Path.Combine(Folder, "a.sprite.bmp"));
                 F.Call("SPRITE_LOAD_IMAGEClick", null, EventArgs.Empty);
                 Assert.Equal(Drawn, Bytes(F.Main.SPRITE_EXPORT_DOCUMENT));
+                // A short document, or one that is not an image, is refused and the sprite stays.
+                File.WriteAllText(Path.Combine(Folder, "short.txt"), "1,-1,x");
+                F.Answer(Path.Combine(Folder, "short.txt"), Path.Combine(Folder, "short.txt"));
+                F.Call("SPRITE_LOADClick", null, EventArgs.Empty);
+                F.Call("SPRITE_LOAD_IMAGEClick", null, EventArgs.Empty);
+                Assert.Equal(Drawn, Bytes(F.Main.SPRITE_EXPORT_DOCUMENT));
+                Refused(F);
             }
         }
 
@@ -140,6 +164,20 @@ namespace ORAO_BASKET.Tests
                 F.Answer(Path.Combine(Folder, "a.letter.bmp"));
                 F.Call("LETTER_LOAD_IMAGEClick", null, EventArgs.Empty);
                 Assert.Equal("FF 81 81 81 81 81 81 FF", Bytes(F.Main.FONT_EXPORT_DOCUMENT));
+                // Inverse: a one-row rectangle flips each cell once, and a press on the table's
+                // last pixel takes the last cell.
+                F.Get<ToolStripMenuItem>("LETTER_Inverse").PerformClick();
+                Tool(F, "LETTER_DRAWING_OPTIONS", "LETTER_Rectangle");
+                Drag(Table, 30, 0, 2, 7, 2);
+                Form.Raise(Table, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 240, 240, 0));
+                Form.Raise(Table, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 240, 240, 0));
+                Assert.Equal("FF 81 7E 81 81 81 81 7F", Bytes(F.Main.FONT_EXPORT_DOCUMENT));
+                File.WriteAllText(Path.Combine(Folder, "short.txt"), "1,-1");
+                F.Answer(Path.Combine(Folder, "short.txt"), Path.Combine(Folder, "short.txt"));
+                F.Call("LETTER_LOADClick", null, EventArgs.Empty);
+                F.Call("LETTER_LOAD_IMAGEClick", null, EventArgs.Empty);
+                Assert.Equal("FF 81 7E 81 81 81 81 7F", Bytes(F.Main.FONT_EXPORT_DOCUMENT));
+                Refused(F);
             }
         }
 
@@ -178,7 +216,19 @@ namespace ORAO_BASKET.Tests
                 Assert.Equal(Two, Bytes(F.Main.FONT_EXPORT_DOCUMENT));
                 F.Answer(Path.Combine(Folder, "a.letter.txt"));
                 F.Call("FONT_I_O_LOAD_LETTERClick", null, EventArgs.Empty);
-                Assert.StartsWith("01 02 04 08 10 20 40 80 01 02 04 08 10 20 40 80 01 02", Bytes(F.Main.FONT_EXPORT_DOCUMENT));
+                string Three = Bytes(F.Main.FONT_EXPORT_DOCUMENT);
+                Assert.StartsWith("01 02 04 08 10 20 40 80 01 02 04 08 10 20 40 80 01 02", Three);
+                // A letter's document and image are too short for a font.
+                F.Messages.Clear();
+                new Bitmap(8, 8).Save(Path.Combine(Folder, "small.bmp"));
+                F.Answer(Path.Combine(Folder, "a.letter.txt"), Path.Combine(Folder, "small.bmp"));
+                F.Call("FONT_I_O_LOADClick", null, EventArgs.Empty);
+                F.Call("FONT_I_O_LOAD_IMAGEClick", null, EventArgs.Empty);
+                Refused(F);
+                F.Answer(Path.Combine(Folder, "small.bmp"));
+                F.Call("FONT_I_O_LOAD_LETTERClick", null, EventArgs.Empty);
+                Assert.Contains("It must hold 64 numbers", F.Messages.Single());
+                Assert.Equal(Three, Bytes(F.Main.FONT_EXPORT_DOCUMENT));
             }
         }
 
@@ -203,7 +253,11 @@ namespace ORAO_BASKET.Tests
                 Assert.Equal("LETTER    10 REM", File.ReadAllText(Path.Combine(Folder, "LETTER.basic.tap"), Form.WIN1251).Substring(0, 16));
 
                 F.Get<RadioButton>("FONT_ASSEMBLER_BUTTON").Checked = true;
-                Form.Raise(F.Get<TextBox>("FONT_ASSEMBLER_HEXADECIMAL_ADDRESS"), "OnKeyPress", new KeyPressEventArgs('\r'));
+                TextBox Hex = F.Get<TextBox>("FONT_ASSEMBLER_HEXADECIMAL_ADDRESS");
+                Hex.Text = "";
+                Form.Raise(Hex, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.Equal("1000", Hex.Text);
+                Form.Raise(Hex, "OnKeyPress", new KeyPressEventArgs('\r'));
                 Assert.Equal(":START ADDRESS: $1000", F.Main.FONT_EXPORT_DOCUMENT.Lines[0]);
                 F.Answer(Path.Combine(Folder, "a.assembler.txt"), Path.Combine(Folder, "ELEVENCHARS.assembler.tap"), Path.Combine(Folder, "LETTER.assembler.tap"));
                 F.Call("FONT_SAVE_EXPORT_DOCUMENTClick", null, EventArgs.Empty);
