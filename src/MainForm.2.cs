@@ -732,11 +732,7 @@ namespace ORAO_BASKET
                   }
                   return q;
                 }
-                // Answering YES goes on to the next line, unless the address is past RAM too.
-                if (Convert.ToInt32(CHECK_ADDRESS.Current_Instruction_Memory_ADDRESS, 16) <= RAM)
-                {
-                  continue;
-                }
+                // Answering YES goes on to the RAM check below, which no warning setting skips.
               }
 
               // An address above RAM is a hard error that no warning setting can skip.

@@ -667,8 +667,8 @@ namespace ORAO_BASKET
 
                 int Letter_Counter = 0;
 
-                // Reads exactly 2048 values in the save order. Each value is stored in both Font_Bits and FONT_DATA_INT so the
-                // trailing-blank count below can scan it flat.
+                // Reads exactly 2048 values in the save order. Each value is stored in both
+                // Font_Bits and FONT_DATA_INT so the trailing-blank count below can scan it flat.
                 for (int x = 0; x < 256; x++)
                     for (int y = 0; y < 8; y++)
                         FONT_DATA_INT[Letter_Counter] = Font_Bits[y, x] = int.Parse(FONT_DATA_BUFFER[Letter_Counter++]);

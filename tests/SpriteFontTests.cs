@@ -220,7 +220,8 @@ namespace ORAO_BASKET.Tests
                 Assert.StartsWith("01 02 04 08 10 20 40 80 01 02 04 08 10 20 40 80 01 02", Three);
                 // A letter's document and image are too short for a font.
                 F.Messages.Clear();
-                new Bitmap(8, 8).Save(Path.Combine(Folder, "small.bmp"));
+                using (Bitmap Small = new Bitmap(8, 8))
+                    Small.Save(Path.Combine(Folder, "small.bmp"));
                 F.Answer(Path.Combine(Folder, "a.letter.txt"), Path.Combine(Folder, "small.bmp"));
                 F.Call("FONT_I_O_LOADClick", null, EventArgs.Empty);
                 F.Call("FONT_I_O_LOAD_IMAGEClick", null, EventArgs.Empty);
